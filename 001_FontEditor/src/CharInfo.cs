@@ -81,11 +81,7 @@ namespace FontEditor
 		public CharInfo Clone()
 		{
 			var res = new CharInfo{Padding = new Point(Padding.X, Padding.Y),
-									Char = new List<string>(this.Char.Count)};
-			for (int i = 0; i < this.Char.Count; i++)
-			{
-				res.Char.Add(this.Char[i]);
-			}
+									Char = new List<string>(this.Char)};
 
 			return res;
 		}
