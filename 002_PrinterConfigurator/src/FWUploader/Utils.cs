@@ -5,9 +5,9 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace PrinterConfigurator.FWUploader
+namespace PrinterConfigurator
 {
-    public static class Utils
+    public static partial class Utils
     {
         public static void ShowError(string errMsg)
         {

@@ -1,5 +1,6 @@
 using Newtonsoft.Json.Linq;
 using PrinterConfigurator.FWUploader;
+using PrinterConfigurator.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,11 +10,11 @@ namespace PrinterConfigurator.SoftwareUpdater
 {
 	public class UpdateInfo<T>
 	{
-		private static readonly string firmwareURL = $"http://updates.example/TH508/Firmware/";
+		private static readonly string firmwareURL = $"{Settings.Default.UpdateServer}TH508/Firmware/";
 
 		private static readonly string firmwareListFile = "firmwarelist.json";
 
-		private static readonly string softwareURL = $"http://updates.example/TH508/Software/";
+		private static readonly string softwareURL = $"{Settings.Default.UpdateServer}TH508/Software/";
 
 		private static readonly string softwareListFile = "softwarelist.json";
 

@@ -83,7 +83,7 @@ namespace PrinterConfigurator.Models.commInterfaces
         {
             Utils.FormatLine(ref lines[0], "Received:", bytes);
             // Appends to the sent text, so the text view shows both blocks.
-            lines[1] += Environment.NewLine + "Received:" + Environment.NewLine + MainForm.defaultEncoding.GetString(bytes);
+            lines[1] += Environment.NewLine + "Received:" + Environment.NewLine + MainForm.defaultEncoding.GetString(bytes ?? new byte[0]);
         }
 
         public void FormSendLines(ref string[] lines, byte[] bytes)

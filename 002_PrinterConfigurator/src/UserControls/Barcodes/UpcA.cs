@@ -15,7 +15,7 @@ namespace PrinterConfigurator.UserControls.Barcodes
         {
             Name = "UPC-A";
             Example = "72527273070";
-            barcodeSystem = 'A';
+            barcodeSystem = (byte)'A';
         } 
 
         #endregion

@@ -12,7 +12,7 @@ namespace PrinterConfigurator.UserControls.Barcodes
             Name = "UPC-E";
             Example = "0123456";
             // System code 'B' distinguishes this type from UPC-A, which uses 'A'.
-            barcodeSystem = 'B';
+            barcodeSystem = (byte)'B';
         } 
 
         #endregion

@@ -1,3 +1,4 @@
+using PrinterConfigurator.Bluetooth;
 using PrinterConfigurator.Models.commInterfaces;
 using System;
 using System.ComponentModel;

@@ -32,6 +32,7 @@ namespace PrinterConfigurator.UserControls.commInterfaces
                 _serialComm.AdvancedSettings = SerialPortCfg.FromDictionary(dict);
             }
 
+            _serialComm.BaudRate = int.Parse(comboBoxBaudRate.Text);
             _serialComm.CloseSerial();
         }
         
