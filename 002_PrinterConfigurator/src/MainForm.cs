@@ -1,11 +1,23 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
+using PrinterConfigurator.Models.commInterfaces;
+using PrinterConfigurator.Properties;
+using PrinterConfigurator.SoftwareUpdater;
+using PrinterConfigurator.UserControls.commInterfaces;
+using PrinterConfigurator.UserControls.factorymode;
 
 namespace PrinterConfigurator
 {
-    public partial class MainForm : Form
+    /// <summary>
+    /// The main window: the connection, a tab a job, the log of every exchange and the progress of
+    /// the firmware upload.
+    /// </summary>
+    public partial class MainForm : Form, IUIControls, IUIProgress, IFwUpdateActions
     {
         #region Printer protocol
 
@@ -22,6 +34,9 @@ namespace PrinterConfigurator
         public static readonly Command cmdEraseBlocks = new Command { Name = "Erase blocks", Read = true, Bytes = new byte[] { (byte)'E' } };
         public static readonly Command cmdDataBlock = new Command { Name = "Data block", Read = true, Bytes = new byte[] { (byte)'D', 0, 0, 0 } };
         public static readonly Command cmdResetPrinter = new Command { Name = "Reset printer", Read = false, Bytes = new byte[] { (byte)'R' } };
+        // The product record: 'P' answers with its bytes, 'S' is followed by them.
+        public static readonly Command cmdGetProductInfo = new Command { Name = "Get product info", Read = true, Bytes = new byte[] { (byte)'P' } };
+        public static readonly Command cmdSetProductInfo = new Command { Name = "Set product info", Read = false, Bytes = new byte[] { (byte)'S' } };
 
         /// <summary>
         /// Code page 437, the printer's default character table.
@@ -39,6 +54,368 @@ namespace PrinterConfigurator
         };
 
         public static ProductInfo productInfo;
+
+        #endregion
+
+        private readonly SerialComm serialComm = new SerialComm();
+        private readonly EthernetComm ethernetComm = new EthernetComm();
+        private readonly UsbComm usbComm = new UsbComm();
+        private readonly BlueToothComm blueToothComm = new BlueToothComm();
+        private readonly ICommInterface[] comms;
+        private readonly Control[] commPanels;
+        private readonly FwUpdater fwUpdater;
+        private readonly AppUpdater appUpdater = new AppUpdater();
+        private readonly UploadFirmwarePanel uploadFirmwarePanel;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            comms = new ICommInterface[] { serialComm, ethernetComm, usbComm, blueToothComm };
+            foreach (var comm in comms)
+            {
+                comm.PrintMsg += (hexLines, textLines) => textBoxLog.AppendText(textLines + Environment.NewLine + hexLines);
+                try
+                {
+                    comm.LoadSettings();
+                }
+                catch (NotSupportedException)
+                {
+                }
+            }
+            commPanels = new Control[]
+            {
+                new SerialCommPanel(serialComm), new EthernetCommPanel(ethernetComm),
+                new UsbCommPanel(usbComm), new BlueToothCommPanel(blueToothComm),
+            };
+            fwUpdater = new FwUpdater(this);
+            uploadFirmwarePanel = new UploadFirmwarePanel(this) { Dock = DockStyle.Fill };
+            uploadFirmwarePanel.EnableFwRanges(true);
+            uploadFirmwarePanel.EnableBtRanges(true);
+            tabPageFirmware.Controls.Add(uploadFirmwarePanel);
+            comboBoxConnection.Items.AddRange(comms.Select(c => c.Name).ToArray());
+            comboBoxConnection.SelectedIndex = 0;
+        }
+
+        private ICommInterface CurrentComm => comms[comboBoxConnection.SelectedIndex];
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            foreach (var comm in comms)
+            {
+                try
+                {
+                    comm.SafeSettings();
+                }
+                catch (NotSupportedException)
+                {
+                }
+            }
+            base.OnFormClosing(e);
+        }
+
+        private void comboBoxConnection_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var panel = commPanels[comboBoxConnection.SelectedIndex];
+            panelConnection.Controls.Clear();
+            panelConnection.Controls.Add(panel);
+            string msg = null;
+            var listed = panel is UsbCommPanel usb ? usb.EnumerateUsbPrinters(out msg)
+                : !(panel is BlueToothCommPanel bt) || bt.EnumerateUsbPrinters(out msg);
+            if (!listed)
+            {
+                Utils.ShowError(msg);
+            }
+        }
+
+        /// <summary>
+        /// Sends the commands in order through the chosen connection; an error is shown and ends them.
+        /// </summary>
+        private void Send(params byte[][] commands)
+        {
+            try
+            {
+                foreach (var bytes in commands)
+                {
+                    CurrentComm.WorkWith(bytes, false);
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.ShowError(ex.Message);
+            }
+        }
+
+        private void buttonApplySettings_Click(object sender, EventArgs e)
+        {
+            Send(new byte[] { 0x1B, 0x74, codePagePanel.SelectedValue },
+                new byte[] { 0x1D, 0x28, 0x4B, 0x02, 0x00, 0x31, (byte)printDensityPanel.SelectedIndex });
+        }
+
+        private void buttonUploadChars_Click(object sender, EventArgs e)
+        {
+            if (charUploadPanel.CmdUploadList.Count == 0)
+            {
+                Utils.ShowWarning("Open a font file first.");
+                return;
+            }
+            Send(charUploadPanel.CmdUploadList.Select(c => c.Bytes).ToArray());
+        }
+
+        private void buttonUploadLogo_Click(object sender, EventArgs e)
+        {
+            if (logoUploadPanel.LoadedBitmap == null)
+            {
+                Utils.ShowWarning("Open a picture first.");
+                return;
+            }
+            Send(LogoCommand(logoUploadPanel.LoadedBitmap));
+        }
+
+        /// <summary>
+        /// FS q 1 xL xH yL yH d...: the picture as an NV bit image, x and y counting bytes, padded
+        /// with white; data column by column, each byte 8 vertical dots, the top one in the high bit.
+        /// </summary>
+        internal static byte[] LogoCommand(Bitmap bitmap)
+        {
+            int x = (bitmap.Width + 7) / 8, y = (bitmap.Height + 7) / 8;
+            var command = new List<byte> { 0x1C, 0x71, 1, (byte)x, (byte)(x >> 8), (byte)y, (byte)(y >> 8) };
+            for (int column = 0; column < x * 8; column++)
+            {
+                for (int row = 0; row < y * 8; row += 8)
+                {
+                    byte dots = 0;
+                    for (int bit = 0; bit < 8; bit++)
+                    {
+                        if (column < bitmap.Width && row + bit < bitmap.Height && bitmap.GetPixel(column, row + bit).GetBrightness() < 0.5f)
+                        {
+                            dots |= (byte)(0x80 >> bit);
+                        }
+                    }
+                    command.Add(dots);
+                }
+            }
+            return command.ToArray();
+        }
+
+        private void buttonPrintBarcode_Click(object sender, EventArgs e)
+        {
+            byte[] data;
+            try
+            {
+                data = barcodePanel.SelectedBarcode.Data;
+            }
+            catch (FormatException ex)
+            {
+                Utils.ShowError(ex.Message);
+                return;
+            }
+            Send(Command.Append(new byte[] { 0x1D, 0x6B }, data));
+        }
+
+        private void buttonReadProductInfo_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                var answer = CurrentComm.WorkWith(cmdGetProductInfo.Bytes, cmdGetProductInfo.Read);
+                if (answer == null || answer.Length < Marshal.SizeOf(typeof(ProductInfo)))
+                {
+                    throw new Exception("No product info received.");
+                }
+                ProductInfoBytes = answer;
+                productInfoPanel.UpdateUI();
+                productInfoPanel.EnableEditableInfo(false);
+            }
+            catch (Exception ex)
+            {
+                Utils.ShowError(ex.Message);
+            }
+        }
+
+        private void buttonWriteProductInfo_Click(object sender, EventArgs e)
+        {
+            if (!productInfoPanel.HasError())
+            {
+                Send(Command.Append(cmdSetProductInfo.Bytes, ProductInfoBytes));
+            }
+        }
+
+        /// <summary>
+        /// productInfo as the bytes that travel to and from the printer.
+        /// </summary>
+        internal static unsafe byte[] ProductInfoBytes
+        {
+            get
+            {
+                var bytes = new byte[sizeof(ProductInfo)];
+                fixed (ProductInfo* info = &productInfo)
+                {
+                    Marshal.Copy((IntPtr)info, bytes, 0, bytes.Length);
+                }
+                return bytes;
+            }
+            set
+            {
+                fixed (ProductInfo* info = &productInfo)
+                {
+                    Marshal.Copy(value, 0, (IntPtr)info, sizeof(ProductInfo));
+                }
+            }
+        }
+
+        private void buttonCheckUpdates_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (appUpdater.CheckForUpdate(out Version update))
+                {
+                    if (Utils.ShowQuestion(Resources.msg_appUpdateIsAvailable + " (" + update + ")"))
+                    {
+                        appUpdater.Update();
+                    }
+                }
+                else
+                {
+                    Utils.ShowInfo(Resources.msg_appUpdateIsNotAvailable);
+                }
+                if (Version.TryParse(FirmwareVersion, out Version current))
+                {
+                    if (fwUpdater.CheckForUpdate(current, out update))
+                    {
+                        if (Utils.ShowQuestion(Resources.msg_fwUpdateIsAvailable + " (" + update + ")"))
+                        {
+                            ExecuteProcessFirmwareDownload();
+                        }
+                    }
+                    else
+                    {
+                        Utils.ShowInfo(Resources.msg_fwNoUpdateIsAvailable);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.ShowError(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The printer's firmware version as product info gave it; empty before it was read.
+        /// </summary>
+        private static unsafe string FirmwareVersion
+        {
+            get
+            {
+                fixed (byte* version = productInfo.Firmware_version)
+                {
+                    return Marshal.PtrToStringAnsi((IntPtr)version);
+                }
+            }
+        }
+
+        #region IFwUpdateActions
+
+        public void ExecuteProcessFirmwareFileLoad()
+        {
+            try
+            {
+                var file = fwUpdater.LoadFile();
+                if (file != null)
+                {
+                    uploadFirmwarePanel.FwFilename = file.FileName;
+                    uploadFirmwarePanel.FilenameVisible(true);
+                    UpdateFirmware(file.FileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.ShowError(ex.Message);
+            }
+        }
+
+        public void ExecuteProcessFirmwareDownload()
+        {
+            try
+            {
+                var fileName = fwUpdater.Download();
+                if (!string.IsNullOrEmpty(fileName))
+                {
+                    UpdateFirmware(fileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                Utils.ShowError(ex.Message);
+            }
+        }
+
+        private void UpdateFirmware(string fileName)
+        {
+            // Update clears the flag once the bootloader is uploaded.
+            var bootloader = fwUpdater.IsBootloaderUploadFirst;
+            Msg = bootloader ? Resources.msg_uploadingBt : Resources.msg_uploadingFw;
+            fwUpdater.Update(fileName);
+            Utils.ShowInfo(bootloader ? Resources.msb_btUploadComplete : Resources.msb_fwUploadComplete);
+        }
+
+        #endregion
+
+        #region IUIControls
+
+        public bool IsShowList() => uploadFirmwarePanel.IsShowList();
+
+        public string[] GetFwRanges() => uploadFirmwarePanel.GetFwRanges();
+
+        public string[] GetBt1Ranges() => uploadFirmwarePanel.GetBt1Ranges();
+
+        public string[] GetBt2Ranges() => uploadFirmwarePanel.GetBt2Ranges();
+
+        /// <summary>
+        /// An exchange through the chosen connection; no answer gives no bytes.
+        /// </summary>
+        public byte[] WorkWith(byte[] bytes, bool read, int timeout)
+        {
+            return CurrentComm.WorkWith(bytes, read, timeout) ?? new byte[0];
+        }
+
+        IUIProgress IUIControls.Progress => this;
+
+        #endregion
+
+        #region IUIProgress
+
+        public string Msg
+        {
+            get { return labelStatus.Text; }
+            set
+            {
+                labelStatus.Text = value;
+                statusStrip.Refresh();
+            }
+        }
+
+        public void Set(int max)
+        {
+            progressBar.Style = ProgressBarStyle.Blocks;
+            progressBar.Maximum = max;
+            progressBar.Value = 0;
+        }
+
+        public void Increment()
+        {
+            progressBar.Value = Math.Min(progressBar.Value + 1, progressBar.Maximum);
+            statusStrip.Refresh();
+        }
+
+        public void Infinite(bool infinite)
+        {
+            progressBar.Style = infinite ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks;
+        }
+
+        public void End()
+        {
+            progressBar.Value = progressBar.Maximum;
+            Msg = Resources.msg_done;
+        }
 
         #endregion
     }
