@@ -50,7 +50,7 @@ namespace PrinterConfigurator.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("192.168.1.100")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string EthernetIpAddress {
             get {
                 return ((string)(this["EthernetIpAddress"]));
