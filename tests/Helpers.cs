@@ -182,7 +182,7 @@ namespace Tests
 		volatile bool done;
 		readonly Queue<string> files = new Queue<string>();
 		public readonly List<string> Messages = new List<string>();
-		readonly HashSet<Form> seen = new HashSet<Form>();
+		readonly HashSet<Form> seen = new HashSet<Form>(), answered = new HashSet<Form>();
 
 		public Dialogs(params string[] fileNames)
 		{
@@ -212,7 +212,8 @@ namespace Tests
 
 		void Answer(Form form)
 		{
-			if (!form.Visible) return;
+			// Each dialog is answered once: it may still show for a moment after its answer.
+			if (!form.Visible || !answered.Add(form)) return;
 			var buttons = form.Controls.OfType<Button>().ToList();
 			if (form.GetType().Name == "MessageBoxForm")
 			{

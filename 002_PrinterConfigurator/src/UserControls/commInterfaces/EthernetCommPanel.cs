@@ -24,7 +24,7 @@ namespace PrinterConfigurator.UserControls.commInterfaces
         {
             // Only table controls are checked; a non-empty error text on either field counts as an
             // error.
-            return tableLayoutPanelEthernetSettings.Controls.Cast<Control>()
+            return tableLayoutPanelEthernetSettings.Controls.Cast<Control>().ToList()
                 .Any(ctrl => !errorProvider.GetError(ctrl).Equals(string.Empty));
         }
         

@@ -18,7 +18,7 @@ namespace PrinterConfigurator.UserControls.serviceMode
         /// searched.
         /// </summary>
         public bool HasError() =>
-            groupBoxProductInfo.Controls.Cast<Control>().Any((ctrl) => errorProvider.GetError(ctrl) != String.Empty);
+            groupBoxProductInfo.Controls.Cast<Control>().ToList().Any((ctrl) => errorProvider.GetError(ctrl) != String.Empty);
 
         private unsafe void textBoxModelName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
