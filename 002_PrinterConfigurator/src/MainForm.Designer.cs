@@ -277,6 +277,7 @@ namespace PrinterConfigurator
             // textBoxLog
             // 
             this.textBoxLog.Font = new System.Drawing.Font("Courier New", 8.25F);
+            this.textBoxLog.MaxLength = 0;
             this.textBoxLog.Multiline = true;
             this.textBoxLog.ReadOnly = true;
             this.textBoxLog.ScrollBars = System.Windows.Forms.ScrollBars.Both;

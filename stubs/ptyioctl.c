@@ -1,0 +1,27 @@
+/* Stand-in helper for the runs with the printer stand-in: Mono's SerialPort reads and sets the
+ * modem lines, which a pseudo-terminal refuses. Loaded with LD_PRELOAD, this ioctl answers those
+ * four requests with success when the real call fails with ENOTTY or EINVAL. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+	static int (*real_ioctl)(int, unsigned long, ...);
+	va_list args;
+	va_start(args, request);
+	void *arg = va_arg(args, void *);
+	va_end(args);
+	if (!real_ioctl)
+		real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+	int result = real_ioctl(fd, request, arg);
+	if (result == -1 && (errno == ENOTTY || errno == EINVAL) &&
+	    (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+		if (request == TIOCMGET && arg)
+			*(int *)arg = TIOCM_DSR | TIOCM_CTS | TIOCM_CD;
+		return 0;
+	}
+	return result;
+}
