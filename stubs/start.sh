@@ -14,9 +14,16 @@ echo $! > logs/pids
 echo $! >> logs/pids
 sleep 1
 mkdir -p /dev/usb
-for dev in /dev/ttyS9 /dev/usb/lp0 /dev/ttyUSB9 /dev/rfcomm0; do
-	# A new pty for each opening: the programs open and close some devices for every exchange.
-	(while true; do socat PTY,link=$dev,raw,echo=0,wait-slave TCP:127.0.0.1:9100; sleep 0.1; done) > logs/socat.log 2>&1 &
+devices="/dev/ttyS9 /dev/usb/lp0 /dev/ttyUSB9 /dev/rfcomm0"
+for dev in $devices; do
+	socat PTY,link=$dev,raw,echo=0 TCP:127.0.0.1:9100 >> logs/socat.log 2>&1 &
+	echo $! >> logs/pids
+done
+sleep 1
+for dev in $devices; do
+	# Holding each pty open keeps a program's close from hanging it up before socat has read
+	# what was written: the programs open and close some devices for every exchange.
+	(exec 3<>$dev; exec sleep infinity) &
 	echo $! >> logs/pids
 done
 config=../002_PrinterConfigurator/bin/Debug/net48/PrinterConfigurator.exe.config

@@ -2,6 +2,6 @@
 # Stops the stand-ins that start.sh started.
 cd "$(dirname "$0")"
 [ -f logs/pids ] && kill $(cat logs/pids) 2>/dev/null
-pkill -f "socat PTY,link=" 2>/dev/null
+pkill -f "socat PTY,link=" 2>/dev/null; pkill -f "sleep infinity" 2>/dev/null
 rm -f logs/pids /dev/ttyS9 /dev/usb/lp0 /dev/ttyUSB9 /dev/rfcomm0
 true
