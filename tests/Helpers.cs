@@ -245,9 +245,7 @@ namespace Tests
 
 		public static object Call(object owner, string name, params object[] args)
 		{
-			var type = owner as Type ?? owner.GetType();
-			return type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic)
-				.Invoke(owner is Type ? null : owner, args);
+			return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
 		}
 	}
 }

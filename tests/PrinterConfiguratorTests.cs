@@ -92,7 +92,7 @@ namespace Tests
 			return path;
 		}
 
-		static CharUploadPanel OpenFont(Form host, string path, Dialogs dialogs)
+		static CharUploadPanel OpenFont(Form host)
 		{
 			var panel = new CharUploadPanel();
 			host.Controls.Add(panel);
@@ -110,7 +110,7 @@ namespace Tests
 				using (var host = new Form())
 				using (var dialogs = new Dialogs(path))
 				{
-					var panel = OpenFont(host, path, dialogs);
+					var panel = OpenFont(host);
 					var command = Assert.Single(panel.CmdUploadList);
 					var expected = new byte[36];
 					expected[0] = 0x80;      // column 0, top dot
@@ -134,7 +134,7 @@ namespace Tests
 				using (var host = new Form())
 				using (var dialogs = new Dialogs(path))
 				{
-					OpenFont(host, path, dialogs);
+					OpenFont(host);
 					Assert.Contains(message, Assert.Single(dialogs.Messages));
 				}
 			});

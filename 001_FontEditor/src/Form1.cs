@@ -95,7 +95,6 @@ namespace FontEditor
 			if (fontInfo != null && cell < fontInfo.Count)
 			{
 				charTable.ShowChar(fontInfo, cell);
-				fontTable.ShowChar(fontInfo, cell);
 			}
 		}
 
@@ -118,6 +117,7 @@ namespace FontEditor
 			if (fontInfo != null && cell < fontInfo.Count)
 			{
 				edit(cell);
+				fontTable.ShowChar(fontInfo, cell);
 				ShowSelected();
 			}
 		}
