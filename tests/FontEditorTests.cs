@@ -101,6 +101,34 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OpeningAnotherFontHighlightsTheGlyphThatTheEditorShowsAndEdits()
+		{
+			Ui.Run(() =>
+			{
+				using (var form = Start())
+				{
+					form.OpenFile(Plain8());
+					var table = Find<FontTableControl>(form);
+					// a press reports its cell after its own drag did
+					Touch(table, 3, MouseButtons.Left);
+					Touch(table, 3, MouseButtons.Left);
+					Assert.Equal(Color.LightGreen, CellColor(table, 3));
+
+					// the new font has 3 glyphs: cell 3 is past its end
+					form.OpenFile(Country());
+					var highlighted = (int)table.Controls.OfType<CellControl>().Single(c => c.BackColor == Color.LightGreen).Tag;
+					Assert.Equal(form.cell, highlighted);
+					var before = Enumerable.Range(0, 3).Select(i => form.fontInfo[i].Char.ToList()).ToList();
+					Menu(form, "moveRightToolStripMenuItem");
+					Assert.Equal(new[] { highlighted }, Enumerable.Range(0, 3).Where(i => !before[i].SequenceEqual(form.fontInfo[i].Char)));
+					// the editor shows that glyph of the new font: row 1 is 0x0002, pixel 1, now moved to pixel 2
+					Assert.Equal(Color.Black, CellColor(Find<CharTableControl>(form), 8 + 2));
+					Assert.Equal(Color.White, CellColor(Find<CharTableControl>(form), 8 + 3));
+				}
+			});
+		}
+
+		[Fact]
 		public void ReadErrorsNameTheFileTypeAndTheLine()
 		{
 			Ui.Run(() =>
@@ -260,6 +288,9 @@ namespace Tests
 				Assert.Contains("#if COUNTRY == COUNTRY_GERMANY", lines);
 				Assert.Contains("#else", lines);
 				Assert.Contains("#endif", lines);
+				// each branch's glyph carries its own code, which the character upload reads
+				Assert.StartsWith("/*   0x01 ( 1) */", lines[Array.IndexOf(lines, "#if COUNTRY == COUNTRY_GERMANY") + 2]);
+				Assert.StartsWith("/*   0x01 ( 1) */", lines[Array.IndexOf(lines, "#else") + 2]);
 				var again = Load(font.fileName);
 				Assert.Equal(FormatTypes.Format2, again.formatType);
 				foreach (var country in new[] { "Other...", "GERMANY" })

@@ -284,12 +284,11 @@ namespace FontEditor
 					}
 				}
 			}
-			else
+			// The "Other..." view reaches the #else glyphs, which no country's view does.
+			country = "Other...";
+			for (int i = 0; i < this.Count; i++)
 			{
-				for (int i = 0; i < this.Count; i++)
-				{
-					this[i].Num = i;
-				}
+				this[i].Num = i;
 			}
 			country = prevCountry;
 		}

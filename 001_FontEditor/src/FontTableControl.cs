@@ -84,7 +84,8 @@ namespace FontEditor
 					cellClick((int)cellControl.Tag);
 				}
 
-				if (currentControl != null)
+				// The cell touched again, as a press after its own drag is, keeps its highlight.
+				if (currentControl != null && currentControl != cellControl)
 				{
 					currentControl.BackColor = System.Drawing.Color.White;
 					// Repaints the old cell at once so its highlight goes away.
@@ -92,6 +93,17 @@ namespace FontEditor
 				}
 
 				currentControl = cellControl;
+			}
+		}
+
+		/// <summary>
+		/// Highlights glyph c's cell and reports it, as a left press on that cell does.
+		/// </summary>
+		public void SelectCell(int c)
+		{
+			if (control != null)
+			{
+				CellHover(System.Windows.Forms.MouseButtons.Left, control[c % 16][c / 16] as CellControl);
 			}
 		}
 

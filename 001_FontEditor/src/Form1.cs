@@ -82,6 +82,8 @@ namespace FontEditor
 			cbCountry.SelectedItem = font.country;
 			Text = "FontEditor - " + (font.fileName ?? "new font");
 			RefreshAll();
+			// The table keeps its highlight from the last font; it moves to the glyph that edits change.
+			fontTable.SelectCell(cell);
 		}
 
 		private void RefreshAll()
