@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 using PrinterConfigurator;
 using PrinterConfigurator.Models.commInterfaces;
 using PrinterConfigurator.UserControls;
+using PrinterConfigurator.UserControls.commInterfaces;
 using PrinterConfigurator.UserControls.factorymode;
 using PrinterConfigurator.UserControls.serviceMode;
 using Xunit;
@@ -62,6 +64,29 @@ namespace Tests
 				Click("buttonApplySettings");
 				Assert.Equal("1B 74 02 1D 28 4B 02 00 31 08", PrinterConfiguratorTests.Hex(printer.WaitFor(10)));
 				Assert.Contains("1B 74 02", Log);
+				// the density command holds a 0x00, which ends what a TextBox shows of one append
+				Assert.Contains("1D 28 4B 02 00 31 08", Log);
+			});
+		}
+
+		[Fact]
+		public void ChecksOfTheAddressAndTheRecordLeaveThePanelsAsTheyAre()
+		{
+			Ui.Run(() =>
+			{
+				Start();
+				var ethernet = Reflect.Get<Panel>(form, "panelConnection").Controls.OfType<EthernetCommPanel>().Single();
+				var table = Reflect.Get<TableLayoutPanel>(ethernet, "tableLayoutPanelEthernetSettings");
+				var address = Reflect.Get<TextBox>(ethernet, "textBoxIpAddress");
+				var info = Tab<ProductInfoPanel>("tabPageProductInfo", "productInfoPanel");
+				var group = Reflect.Get<GroupBox>(info, "groupBoxProductInfo");
+				// closing the window validates the address box; Write checks the record's boxes
+				Reflect.Call(ethernet, "textBoxIpAddress_Validating", address, new CancelEventArgs());
+				Click("buttonWriteProductInfo");
+				var counts = new[] { table.Controls.Count, group.Controls.Count };
+				Reflect.Call(ethernet, "textBoxIpAddress_Validating", address, new CancelEventArgs());
+				Click("buttonWriteProductInfo");
+				Assert.Equal(counts, new[] { table.Controls.Count, group.Controls.Count });
 			});
 		}
 

@@ -236,6 +236,70 @@ namespace Tests
 			});
 		}
 
+		/// <summary>
+		/// Runs PrinterConfigurator.exe as its own start does, in an application domain of its own, and
+		/// runs the action on its main window, then closes the window.
+		/// </summary>
+		static object RunProgram(CrossAppDomainDelegate onWindow)
+		{
+			var bin = AppDomain.CurrentDomain.BaseDirectory;
+			var exe = Path.Combine(bin, "PrinterConfigurator.exe");
+			var domain = AppDomain.CreateDomain("PrinterConfigurator", null, new AppDomainSetup { ApplicationBase = bin });
+			var program = new System.Threading.Thread(() => domain.ExecuteAssembly(exe));
+			program.SetApartmentState(System.Threading.ApartmentState.STA);
+			program.Start();
+			domain.DoCallBack(onWindow);
+			program.Join();
+			var result = domain.GetData("result");
+			AppDomain.Unload(domain);
+			return result;
+		}
+
+		/// <summary>In the program's domain: the action on the main window once it shows, then a close.</summary>
+		static void OnMainWindow(Action<MainForm> action)
+		{
+			while (Application.OpenForms.Count == 0) System.Threading.Thread.Sleep(50);
+			var form = (MainForm)Application.OpenForms[0];
+			form.Invoke((Action)(() => { action(form); form.Close(); }));
+		}
+
+		static void ChangeSettings() => OnMainWindow(form =>
+		{
+			var serial = Reflect.Get<SerialComm>(form, "serialComm");
+			serial.Port = "/dev/ttyS9";
+			serial.BaudRate = 115200;
+			serial.AdvancedSettings = "baud=115200 parity=E data=7 stop=2";
+			var ethernet = Reflect.Get<EthernetComm>(form, "ethernetComm");
+			ethernet.IpAddress = "10.1.2.3";
+			ethernet.Port = 9101;
+			ethernet.IsPermanentConnection = true;
+		});
+
+		static void ReadSettings() => OnMainWindow(form =>
+		{
+			var serial = Reflect.Get<SerialComm>(form, "serialComm");
+			var ethernet = Reflect.Get<EthernetComm>(form, "ethernetComm");
+			AppDomain.CurrentDomain.SetData("result", string.Join(" ", serial.Port, serial.BaudRate, serial.AdvancedSettings,
+				ethernet.IpAddress, ethernet.Port, ethernet.IsPermanentConnection));
+		});
+
+		[Fact]
+		public void ConnectionSettingsAreKeptBetweenStarts()
+		{
+			// user.config goes under this test's folder, not the user's own
+			var data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+			try
+			{
+				RunProgram(ChangeSettings);
+				Assert.Equal("/dev/ttyS9 115200 baud=115200 parity=E data=7 stop=2 10.1.2.3 9101 True", RunProgram(ReadSettings));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+			}
+		}
+
 		[Fact]
 		public void SerialSettingsTextRoundTripsAndSetsThePort()
 		{

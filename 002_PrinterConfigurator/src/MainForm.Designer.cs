@@ -182,7 +182,7 @@ namespace PrinterConfigurator
             // 
             this.logoUploadPanel.Location = new System.Drawing.Point(3, 3);
             this.logoUploadPanel.Name = "logoUploadPanel";
-            this.logoUploadPanel.Size = new System.Drawing.Size(300, 210);
+            this.logoUploadPanel.Size = new System.Drawing.Size(300, 230);
             this.logoUploadPanel.TabIndex = 0;
             // 
             // buttonUploadLogo

@@ -73,7 +73,13 @@ namespace PrinterConfigurator
             comms = new ICommInterface[] { serialComm, ethernetComm, usbComm, blueToothComm };
             foreach (var comm in comms)
             {
-                comm.PrintMsg += (hexLines, textLines) => textBoxLog.AppendText(textLines + Environment.NewLine + hexLines);
+                // A TextBox keeps an appended string only up to its first '\0', which the text lines
+                // may hold: the hex lines go in an append of their own.
+                comm.PrintMsg += (hexLines, textLines) =>
+                {
+                    textBoxLog.AppendText(textLines);
+                    textBoxLog.AppendText(Environment.NewLine + hexLines);
+                };
                 try
                 {
                     comm.LoadSettings();

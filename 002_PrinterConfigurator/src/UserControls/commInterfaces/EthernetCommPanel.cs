@@ -22,9 +22,9 @@ namespace PrinterConfigurator.UserControls.commInterfaces
         
         public bool HasError()
         {
-            // Only table controls are checked; a non-empty error text on either field counts as an
-            // error.
-            return tableLayoutPanelEthernetSettings.Controls.Cast<Control>().ToList()
+            // Only the two checked fields are asked: under Mono each GetError adds an icon control to
+            // the field's parent. A non-empty error text on either field counts as an error.
+            return new Control[] { textBoxIpAddress, comboBoxTcpPort }
                 .Any(ctrl => !errorProvider.GetError(ctrl).Equals(string.Empty));
         }
         

@@ -65,7 +65,7 @@ namespace PrinterConfigurator.UserControls.commInterfaces
             this.linkAdvancedComSettings.TabIndex = 5;
             this.linkAdvancedComSettings.TabStop = true;
             this.linkAdvancedComSettings.Text = "Advanced...";
-            this.linkAdvancedComSettings.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.linkAdvancedComSettings.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             this.linkAdvancedComSettings.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkAdvancedComSettings_LinkClicked);
             // 
             // tableLayoutPanelComSettings

@@ -14,11 +14,12 @@ namespace PrinterConfigurator.UserControls.serviceMode
         }
 
         /// <summary>
-        /// True when any direct child of the group box has an error text; nested controls are not
-        /// searched.
+        /// True when any box that a Validating handler checks has an error text; only those are
+        /// asked, as under Mono each GetError adds an icon control to the box's parent.
         /// </summary>
         public bool HasError() =>
-            groupBoxProductInfo.Controls.Cast<Control>().ToList().Any((ctrl) => errorProvider.GetError(ctrl) != String.Empty);
+            new Control[] { textBoxModelName, textBoxManufacturer, textBoxTypeId, textBoxSerialNumber, textBoxEthernetMAC }
+                .Any((ctrl) => errorProvider.GetError(ctrl) != String.Empty);
 
         private unsafe void textBoxModelName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
