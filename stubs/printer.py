@@ -36,8 +36,12 @@ def with_crc(data):
 
 
 def version_text(version):
-    """Eleven characters, as BtUpdater.GetVersion reads them: 1.1.0.3 -> 01.01.00.03."""
-    return ".".join("%02d" % int(p) for p in version.split(".")).encode("ascii")
+    """Eleven characters, as BtUpdater.GetVersion reads them: 1.1.0.3 -> 01.01.00.03. A version
+    that is none (an image that held no version text) is answered as it is, padded to eleven."""
+    try:
+        return ".".join("%02d" % int(p) for p in version.split(".")).encode("ascii")
+    except ValueError:
+        return version.encode("ascii", "replace")[:11].ljust(11, b"?")
 
 
 class Printer:
@@ -49,7 +53,7 @@ class Printer:
         self.boot_mode = False
         self.upload = None            # what the next blocks are: firmware or bootloader
         self.record = bytearray(RECORD_SIZE)
-        self.set_field("ModelName", b"Receipt printer stand-in")
+        self.set_field("ModelName", b"Receipt printer")   # within the 16 that the panel writes
         self.set_field("Manufacturer", b"Stand-in")
         self.set_field("SerialNumber", b"SN000001")
         self.set_field("Ethernet_MAC", b"02:00:00:00:00:01")
