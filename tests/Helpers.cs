@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -101,22 +102,12 @@ namespace Tests
 	}
 
 	/// <summary>
-	/// A printer on a loopback TCP port: keeps every byte it receives and answers through a FakePrinter.
+	/// A printer at the far end of a stream: keeps every byte it receives and answers through a FakePrinter.
 	/// </summary>
-	class LoopbackPrinter : IDisposable
+	abstract class StreamPrinter : IDisposable
 	{
-		readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 		readonly List<byte> received = new List<byte>();
 		public readonly FakePrinter Printer = new FakePrinter();
-		public int Connections;
-
-		public LoopbackPrinter()
-		{
-			listener.Start();
-			new Thread(Accept) { IsBackground = true }.Start();
-		}
-
-		public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
 		public byte[] Received { get { lock (received) return received.ToArray(); } }
 
@@ -128,6 +119,48 @@ namespace Tests
 			return Received;
 		}
 
+		protected void Serve(Stream stream)
+		{
+			var buffer = new byte[65536];
+			var pending = new List<byte>();
+			try
+			{
+				for (int n; (n = stream.Read(buffer, 0, buffer.Length)) > 0;)
+				{
+					lock (received) received.AddRange(buffer.Take(n));
+					pending.AddRange(buffer.Take(n));
+					var length = FakePrinter.Length(pending);
+					if (length == 0) pending.Clear();
+					else if (pending.Count >= length)
+					{
+						var answer = Printer.Answer(pending.Take(length).ToArray());
+						pending.RemoveRange(0, length);
+						if (answer != null) stream.Write(answer, 0, answer.Length);
+					}
+				}
+			}
+			catch (IOException) { }
+		}
+
+		public abstract void Dispose();
+	}
+
+	/// <summary>
+	/// A printer on a loopback TCP port.
+	/// </summary>
+	class LoopbackPrinter : StreamPrinter
+	{
+		readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		public int Connections;
+
+		public LoopbackPrinter()
+		{
+			listener.Start();
+			new Thread(Accept) { IsBackground = true }.Start();
+		}
+
+		public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
+
 		void Accept()
 		{
 			try
@@ -136,40 +169,57 @@ namespace Tests
 				{
 					var client = listener.AcceptTcpClient();
 					Interlocked.Increment(ref Connections);
-					new Thread(() => Serve(client)) { IsBackground = true }.Start();
+					new Thread(() => { using (client) Serve(client.GetStream()); }) { IsBackground = true }.Start();
 				}
 			}
 			catch (SocketException) { }
 		}
 
-		void Serve(TcpClient client)
+		public override void Dispose() { listener.Stop(); }
+	}
+
+	/// <summary>
+	/// A printer-class device: the printer holds a pseudo-terminal's master side, in raw mode, and
+	/// Path names its slave side, which it keeps open too, so that a program's close loses no bytes.
+	/// </summary>
+	class PtyPrinter : StreamPrinter
+	{
+		[DllImport("libc")] static extern int grantpt(int fd);
+		[DllImport("libc")] static extern int unlockpt(int fd);
+		[DllImport("libc")] static extern IntPtr ptsname(int fd);
+		[DllImport("libc")] static extern int open(string path, int flags);
+		[DllImport("libc")] static extern int close(int fd);
+		[DllImport("libc")] static extern int tcgetattr(int fd, byte[] termios);
+		[DllImport("libc")] static extern void cfmakeraw(byte[] termios);
+		[DllImport("libc")] static extern int tcsetattr(int fd, int when, byte[] termios);
+		[DllImport("libc")] public static extern int symlink(string target, string link);
+
+		const int ReadWrite = 2, NoControllingTerminal = 0x100;
+		readonly FileStream master;
+		readonly int slave;
+		public readonly string Path;
+
+		public PtyPrinter()
 		{
-			using (client)
-			{
-				var stream = client.GetStream();
-				var buffer = new byte[65536];
-				var pending = new List<byte>();
-				try
-				{
-					for (int n; (n = stream.Read(buffer, 0, buffer.Length)) > 0;)
-					{
-						lock (received) received.AddRange(buffer.Take(n));
-						pending.AddRange(buffer.Take(n));
-						var length = FakePrinter.Length(pending);
-						if (length == 0) pending.Clear();
-						else if (pending.Count >= length)
-						{
-							var answer = Printer.Answer(pending.Take(length).ToArray());
-							pending.RemoveRange(0, length);
-							if (answer != null) stream.Write(answer, 0, answer.Length);
-						}
-					}
-				}
-				catch (IOException) { }
-			}
+			// Mono's FileStream takes only handles that it opened: its handle is the file descriptor
+			master = new FileStream("/dev/ptmx", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+			var fd = (int)master.SafeFileHandle.DangerousGetHandle();
+			grantpt(fd);
+			unlockpt(fd);
+			Path = Marshal.PtrToStringAnsi(ptsname(fd));
+			slave = open(Path, ReadWrite | NoControllingTerminal);
+			var termios = new byte[256];
+			tcgetattr(slave, termios);
+			cfmakeraw(termios);
+			tcsetattr(slave, 0, termios);
+			new Thread(() => Serve(master)) { IsBackground = true }.Start();
 		}
 
-		public void Dispose() { listener.Stop(); }
+		public override void Dispose()
+		{
+			close(slave);
+			master.Dispose();
+		}
 	}
 
 	/// <summary>

@@ -238,21 +238,31 @@ namespace Tests
 
 		/// <summary>
 		/// Runs PrinterConfigurator.exe as its own start does, in an application domain of its own, and
-		/// runs the action on its main window, then closes the window.
+		/// runs the action on its main window, then closes the window. Its user.config goes under this
+		/// test's folder, not the user's own.
 		/// </summary>
-		static object RunProgram(CrossAppDomainDelegate onWindow)
+		object RunProgram(CrossAppDomainDelegate onWindow, params object[] data)
 		{
 			var bin = AppDomain.CurrentDomain.BaseDirectory;
 			var exe = Path.Combine(bin, "PrinterConfigurator.exe");
+			var home = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
 			var domain = AppDomain.CreateDomain("PrinterConfigurator", null, new AppDomainSetup { ApplicationBase = bin });
-			var program = new System.Threading.Thread(() => domain.ExecuteAssembly(exe));
-			program.SetApartmentState(System.Threading.ApartmentState.STA);
-			program.Start();
-			domain.DoCallBack(onWindow);
-			program.Join();
-			var result = domain.GetData("result");
-			AppDomain.Unload(domain);
-			return result;
+			try
+			{
+				domain.SetData("data", data);
+				var program = new System.Threading.Thread(() => domain.ExecuteAssembly(exe));
+				program.SetApartmentState(System.Threading.ApartmentState.STA);
+				program.Start();
+				domain.DoCallBack(onWindow);
+				program.Join();
+				return domain.GetData("result");
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+				Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+			}
 		}
 
 		/// <summary>In the program's domain: the action on the main window once it shows, then a close.</summary>
@@ -286,18 +296,79 @@ namespace Tests
 		[Fact]
 		public void ConnectionSettingsAreKeptBetweenStarts()
 		{
-			// user.config goes under this test's folder, not the user's own
-			var data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-			try
+			RunProgram(ChangeSettings);
+			Assert.Equal("/dev/ttyS9 115200 baud=115200 parity=E data=7 stop=2 10.1.2.3 9101 True", RunProgram(ReadSettings));
+		}
+
+		/// <summary>In the program's domain: both checks of "Check for updates" against the server in the data.</summary>
+		static void CheckForUpdates() => OnMainWindow(form =>
+		{
+			PrinterConfigurator.Properties.Settings.Default["UpdateServer"] = ((object[])AppDomain.CurrentDomain.GetData("data"))[0];
+			var found = new List<object> { Reflect.Get<AppUpdater>(form, "appUpdater").CheckForUpdate(out Version app), app };
+			var firmware = Reflect.Get<FwUpdater>(form, "fwUpdater");
+			found.Add(firmware.CheckForUpdate(new Version("1.0.0.5"), out Version newer));
+			found.Add(newer);
+			found.Add(firmware.CheckForUpdate(new Version("1.0.0.7"), out _));
+			AppDomain.CurrentDomain.SetData("result", string.Join(" ", found));
+		});
+
+		[Fact]
+		public void UpdateChecksCompareTheServersListsWithTheProgramAndThePrinter()
+		{
+			using (var server = new System.Net.HttpListener())
 			{
-				RunProgram(ChangeSettings);
-				Assert.Equal("/dev/ttyS9 115200 baud=115200 parity=E data=7 stop=2 10.1.2.3 9101 True", RunProgram(ReadSettings));
+				var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+				listener.Start();
+				var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port + "/";
+				listener.Stop();
+				server.Prefixes.Add(url);
+				server.Start();
+				var files = new Dictionary<string, string>
+				{
+					["/TH508/Software/softwarelist.json"] = "{\"Applications\": [{\"Name\": \"PrinterConfigurator\", \"Version\": \"1.0.0.1\", \"FileName\": \"a.msi\"}]}",
+					["/TH508/Firmware/firmwarelist.json"] = "{\"Firmwares\": [{\"Name\": \"Lastest version\", \"Version\": \"1.0.0.7\", \"BootloaderVersion\": \"1.1.0.4\"}," +
+						" {\"Name\": \"Previous version\", \"Version\": \"1.0.0.6\", \"BootloaderVersion\": \"1.1.0.3\"}]}",
+				};
+				new System.Threading.Thread(() =>
+				{
+					try
+					{
+						while (true)
+						{
+							var context = server.GetContext();
+							var body = Encoding.UTF8.GetBytes(files[context.Request.Url.AbsolutePath]);
+							context.Response.OutputStream.Write(body, 0, body.Length);
+							context.Response.Close();
+						}
+					}
+					catch (Exception) { }
+				}) { IsBackground = true }.Start();
+
+				// the program is 1.0.0.0; the printer's firmware 1.0.0.5, then the latest itself
+				Assert.Equal("True 1.0.0.1 True 1.0.0.7 False", RunProgram(CheckForUpdates, url));
 			}
-			finally
+		}
+
+		[Fact]
+		public void UsbExchangesThroughAPrinterClassDevice()
+		{
+			Ui.Run(() =>
 			{
-				Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
-			}
+				using (var device = new PtyPrinter())
+				{
+					// the device as the USB listing finds it, lp0 in this test's folder instead of /dev/usb
+					PtyPrinter.symlink(device.Path, Path.Combine(dir, "lp0"));
+					var printers = (List<UsbPrinter>)typeof(UsbPrinter).GetMethod("Find", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+						.Invoke(null, new object[] { dir, "lp*", false });
+					var comm = new UsbComm { UsbPrinter = Assert.Single(printers) };
+					var log = new List<string>();
+					comm.PrintMsg += (hex, text) => log.Add(hex);
+					Assert.Equal("f01.00.00.05", Encoding.ASCII.GetString(comm.WorkWith(new[] { (byte)'F' }, true)));
+					Assert.Null(comm.WorkWith(new byte[] { 0x1B, 0x74, 2 }, false));
+					Assert.Equal("46 1B 74 02", Hex(device.WaitFor(4)));
+					Assert.Contains("1B 74 02", log.Last());
+				}
+			});
 		}
 
 		[Fact]
