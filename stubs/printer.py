@@ -36,12 +36,13 @@ def with_crc(data):
 
 
 def version_text(version):
-    """Eleven characters, as BtUpdater.GetVersion reads them: 1.1.0.3 -> 01.01.00.03. A version
-    that is none (an image that held no version text) is answered as it is, padded to eleven."""
+    """Eleven characters, as BtUpdater.GetVersion reads them: 1.1.0.3 -> 01.01.00.03. What is no
+    such version (an image that held other bytes there) is answered as it is, cut or padded to eleven."""
     try:
-        return ".".join("%02d" % int(p) for p in version.split(".")).encode("ascii")
+        text = ".".join("%02d" % int(p) for p in version.split(".")).encode("ascii")
     except ValueError:
-        return version.encode("ascii", "replace")[:11].ljust(11, b"?")
+        text = version.encode("ascii", "replace")
+    return text[:11].ljust(11, b"?")
 
 
 class Printer:
