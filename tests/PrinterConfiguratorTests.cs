@@ -241,7 +241,7 @@ namespace Tests
 		/// runs the action on its main window, then closes the window. Its user.config goes under this
 		/// test's folder, not the user's own.
 		/// </summary>
-		object RunProgram(CrossAppDomainDelegate onWindow, params object[] data)
+		object RunProgram(CrossAppDomainDelegate onWindow, string updateServer = null)
 		{
 			var bin = AppDomain.CurrentDomain.BaseDirectory;
 			var exe = Path.Combine(bin, "PrinterConfigurator.exe");
@@ -250,7 +250,7 @@ namespace Tests
 			var domain = AppDomain.CreateDomain("PrinterConfigurator", null, new AppDomainSetup { ApplicationBase = bin });
 			try
 			{
-				domain.SetData("data", data);
+				domain.SetData("UpdateServer", updateServer);
 				var program = new System.Threading.Thread(() => domain.ExecuteAssembly(exe));
 				program.SetApartmentState(System.Threading.ApartmentState.STA);
 				program.Start();
@@ -300,10 +300,10 @@ namespace Tests
 			Assert.Equal("/dev/ttyS9 115200 baud=115200 parity=E data=7 stop=2 10.1.2.3 9101 True", RunProgram(ReadSettings));
 		}
 
-		/// <summary>In the program's domain: both checks of "Check for updates" against the server in the data.</summary>
+		/// <summary>In the program's domain: both checks of "Check for updates" against the server RunProgram was given.</summary>
 		static void CheckForUpdates() => OnMainWindow(form =>
 		{
-			PrinterConfigurator.Properties.Settings.Default["UpdateServer"] = ((object[])AppDomain.CurrentDomain.GetData("data"))[0];
+			PrinterConfigurator.Properties.Settings.Default["UpdateServer"] = AppDomain.CurrentDomain.GetData("UpdateServer");
 			var found = new List<object> { Reflect.Get<AppUpdater>(form, "appUpdater").CheckForUpdate(out Version app), app };
 			var firmware = Reflect.Get<FwUpdater>(form, "fwUpdater");
 			found.Add(firmware.CheckForUpdate(new Version("1.0.0.5"), out Version newer));
