@@ -97,6 +97,9 @@ namespace Tests
 					Assert.Equal(Color.Black, CellColor(editor, 8 + 2));
 					Assert.Equal(Color.White, CellColor(editor, 8 + 3));
 				}
+				// values in columns aligned with runs of spaces read the same
+				var aligned = Write("CP866_8x16.fnt", File.ReadAllLines(Plain8()).Select(l => l.Replace(", ", ",   ")).ToArray());
+				Assert.Equal(Load(Plain8())[2].Char, Load(aligned)[2].Char);
 			});
 		}
 
@@ -298,6 +301,15 @@ namespace Tests
 					font.country = again.country = country;
 					for (int i = 0; i < 3; i++) Assert.Equal(font[i].Char, again[i].Char);
 				}
+
+				// a country's block may hold more glyphs than its #else block
+				var longer = Load(Write("CP852_8x16.fnt", "#if COUNTRY == COUNTRY_GERMANY", Rows8(0x40, "X4") + ",", Rows8(0x50, "X4") + ",",
+					"#else", Rows8(0x20, "X4") + ",", "#endif"));
+				longer.Save();
+				again = Load(longer.fileName);
+				longer.country = again.country = "GERMANY";
+				Assert.Equal(2, again.Count);
+				for (int i = 0; i < 2; i++) Assert.Equal(longer[i].Char, again[i].Char);
 			});
 		}
 
@@ -365,6 +377,15 @@ namespace Tests
 					Assert.Equal(FormatTypes.Format2, again.formatType);
 					Assert.Equal(256, again.Count);
 					Assert.Equal('1', again[0].Char[0][11]);
+				}
+				// a glyph wider than one 16-bit word keeps its last columns
+				using (var form = Start("-fs:20x24"))
+				{
+					Touch(Find<CharTableControl>(form), 18, MouseButtons.Left);
+					var path = Path.Combine(dir, "CP437_20x24.fnt");
+					form.SaveAs(path);
+					Assert.StartsWith("/*   0x00 ( ) */\t0x0000, 0x0004, 0x0000,", File.ReadAllLines(path)[0]);
+					Assert.Equal('1', Load(path)[0].Char[0][18]);
 				}
 			});
 		}

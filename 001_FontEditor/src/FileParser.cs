@@ -162,7 +162,7 @@ namespace FontEditor
             line = line.Contains("{") ? line.Substring(line.IndexOf("{") + 1) : line;
             line = line.Contains("}") ? line.Substring(0, line.IndexOf("}")) : line;
             // Commas become spaces and the 0x prefix goes, leaving bare hex tokens; doubled spaces
-            // are reduced once only.
+            // are reduced once only, and the split drops the empty tokens of longer runs.
             line = line.Replace(",", " ").Replace("0x", "").Replace("  ", " ");
             line = line.Trim();
             parser.strings = null;
@@ -208,7 +208,7 @@ namespace FontEditor
                 parser.index++;
             }
             else if (line.Length > 0) {
-                parser.strings = line.Split(new[] { ' ' });
+                parser.strings = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             }
             return parser;
         }
@@ -254,7 +254,8 @@ namespace FontEditor
                         li.Add(new string('0', 8 - parsedHex.Length) + parsedHex);
                         continue;
                     case 4:
-                        fontInfo.bytes = 2;
+                        // Rows are whole 16-bit words: two bytes up to 16 pixels, four above.
+                        fontInfo.bytes = (int)Math.Ceiling(fontInfo.FontSize.Width / 16f) * 2;
                         if (fontInfo.formatType == FormatTypes.Unknown) {
                             fontInfo.formatType = FormatTypes.Format2;
                         }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 namespace FontEditor
 {
@@ -305,8 +306,9 @@ namespace FontEditor
 			var charRows = new List<string>();
 
 			// Indexed by Num; each entry ends up holding the index of that glyph's row data in
-			// charRows, used for the offset table.
-			var bitmap = new int[this.Count];
+			// charRows, used for the offset table. A country's view may number more glyphs than
+			// the shown one, so it has room for every glyph of every view.
+			var bitmap = new int[chars.Sum(slot => slot.Values.Cast<List<CharInfo>>().Sum(list => list.Count))];
 
 			var isSimpleFont = this.formatType == FormatTypes.Format1 &&
 								Path.GetFileName(this.fileName).ToUpper().StartsWith("CP_");
@@ -443,6 +445,9 @@ namespace FontEditor
 								s = character.Char[y].Substring(character.Padding.X, this.bytes*8);
 							// берем только подходящую по ширине часть строки
 						}
+						// A row that ends inside a word, e.g. 8 or 20 pixels in Format2's 16-bit words,
+						// is padded with zeros to whole words.
+						s = s.PadRight(width * wordLength, '0');
 
 						// The inner loop advances j itself, one word per pass, until the row
 						// string is consumed.

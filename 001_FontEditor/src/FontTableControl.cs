@@ -126,8 +126,9 @@ namespace FontEditor
 				{
 					foreach (Control c in column)
 					{
-						if (c != null)
+						if (c != null && c.BackgroundImage != null)
 						{
+							c.BackgroundImage.Dispose();
 							c.BackgroundImage = null;
 						}
 					}
@@ -164,7 +165,12 @@ namespace FontEditor
 						}
 					}
 
+					var shown = item.BackgroundImage;
 					item.BackgroundImage = bitmap;
+					if (shown != null)
+					{
+						shown.Dispose();
+					}
 					item.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
 				}
 			}

@@ -46,7 +46,8 @@ namespace FontEditor
 		internal void NewFont(Size size)
 		{
 			var font = new FontInfo { formatType = FormatTypes.Format2, FontSize = size, name = "" };
-			font.bytes = 2;
+			// Rows are whole 16-bit words, as FileParser reads them back.
+			font.bytes = (int)Math.Ceiling(size.Width / 16f) * 2;
 			for (int i = 0; i < 256; i++)
 			{
 				font.AddEmptyChar();

@@ -77,21 +77,21 @@ namespace FontEditor
         {
             if (cellSize.Height == 0 || cellSize.Width == 0) return;
             var gfx = e.Graphics;
-            gfx.DrawLine(new Pen(Color.Black), colHeader - 1, 0, colHeader - 1, this.Height);
-            gfx.DrawLine(new Pen(Color.Black), 0, rowHeader - 1, this.Width, rowHeader - 1);
+            gfx.DrawLine(Pens.Black, colHeader - 1, 0, colHeader - 1, this.Height);
+            gfx.DrawLine(Pens.Black, 0, rowHeader - 1, this.Width, rowHeader - 1);
             var charSize = gfx.MeasureString("0", this.Font);
             for (int y = 0; y < CellCount.Height; y++)
             {
                 float yPos = (cellSize.Height - charSize.Height) / 2;
                 // Negative offsets are clamped to zero when the font is taller than a cell.
                 yPos = rowHeader + y * cellSize.Height - y + (yPos >= 0 ? yPos : 0);
-                gfx.DrawString(y.ToString("X"), this.Font, new SolidBrush(System.Drawing.Color.Black), 0, yPos);
+                gfx.DrawString(y.ToString("X"), this.Font, Brushes.Black, 0, yPos);
             }
             for (int x = 0; x < CellCount.Width; x++)
             {
                 float xPos = (cellSize.Width - charSize.Width) / 2;
                 xPos = colHeader + x * cellSize.Width - x + (xPos >= 0 ? xPos : 0);
-                gfx.DrawString(x.ToString("X"), this.Font, new SolidBrush(System.Drawing.Color.Black), xPos, 0);
+                gfx.DrawString(x.ToString("X"), this.Font, Brushes.Black, xPos, 0);
             }
             base.OnPaint(e);
         }
