@@ -28,7 +28,7 @@ for dev in $devices; do
 done
 config=../002_PrinterConfigurator/bin/Debug/net48/PrinterConfigurator.exe.config
 if [ -f "$config" ]; then
-	sed -i 's|<value>http://[^<]*/</value>|<value>http://127.0.0.1:8000/</value>|' "$config"
+	sed -i 's|<value>https\?://[^<]*/</value>|<value>http://127.0.0.1:8000/</value>|' "$config"
 fi
 echo "Stand-ins started. Start PrinterConfigurator with:"
 echo "  LD_PRELOAD=$PWD/build/ptyioctl.so PATH=$PWD/bin:\$PATH MONO_IOMAP=all mono 002_PrinterConfigurator/bin/Debug/net48/PrinterConfigurator.exe"

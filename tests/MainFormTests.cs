@@ -204,6 +204,9 @@ namespace Tests
 				Assert.Equal("Model X", Reflect.Get<TextBox>(panel, "textBoxModelName").Text);
 				Assert.Equal("3", Reflect.Get<TextBox>(panel, "textBoxTypeId").Text);
 				Assert.False(Reflect.Get<TextBox>(panel, "textBoxSerialNumber").ReadOnly);
+				panel.EnableEditableInfo(false);
+				Assert.True(Reflect.Get<TextBox>(panel, "textBoxSerialNumber").ReadOnly);
+				panel.EnableEditableInfo(true);
 
 				Reflect.Get<TextBox>(panel, "textBoxSerialNumber").Text = "SN42";
 				Click("buttonWriteProductInfo");

@@ -107,6 +107,8 @@ namespace Tests
 			Ui.Run(() =>
 			{
 				var path = SavedFont(dir);
+				// a comment alone and blanks at the end hold no glyph
+				File.AppendAllLines(path, new[] { "/* end of font */", "   " });
 				using (var host = new Form())
 				using (var dialogs = new Dialogs(path))
 				{
@@ -128,7 +130,7 @@ namespace Tests
 		{
 			Ui.Run(() =>
 			{
-				var lines = File.ReadAllLines(SavedFont(dir)).Take(1).Concat(new[] { "", "#if COUNTRY", "/* B 0x42 */ " + badLine }).ToArray();
+				var lines = File.ReadAllLines(SavedFont(dir)).Take(1).Concat(new[] { "", "  ", "#if COUNTRY", "/* B 0x42 */ " + badLine }).ToArray();
 				var path = Path.Combine(dir, "bad.fnt");
 				File.WriteAllLines(path, lines);
 				using (var host = new Form())
@@ -389,6 +391,17 @@ namespace Tests
 					Assert.Equal(StopBits.Two, port.StopBits);
 				}
 				Assert.Equal("baud=9600 parity=N data=8 stop=1", new SerialComm().GetComPortSettings());
+
+				// the baud chosen in the panel is the connection's
+				var comm = new SerialComm();
+				using (var host = new Form())
+				{
+					var panel = new PrinterConfigurator.UserControls.commInterfaces.SerialCommPanel(comm);
+					host.Controls.Add(panel);
+					host.Show();
+					Reflect.Get<ComboBox>(panel, "comboBoxBaudRate").SelectedItem = "115200";
+					Assert.Equal(115200, comm.BaudRate);
+				}
 			});
 		}
 

@@ -229,7 +229,7 @@ namespace PrinterConfigurator
                 }
                 ProductInfoBytes = answer;
                 productInfoPanel.UpdateUI();
-                productInfoPanel.EnableEditableInfo(false);
+                productInfoPanel.EnableEditableInfo(true);
             }
             catch (Exception ex)
             {

@@ -25,9 +25,8 @@ namespace PrinterConfigurator.Barcodes
             string result;
 
             // Every character matching the class is stripped, and whatever remains is reported
-            // back to the user. Inside the brackets, "+-." is a range from '+' to '.', so ',' is
-            // accepted as well.
-            if (BarcodeValidator.IsContainOtherThanChars(fieldData, @"[\dA-Z\s$%*+-.\/]", out result))
+            // back to the user: Code 39 holds digits, capitals, space and $%*+-./ alone.
+            if (BarcodeValidator.IsContainOtherThanChars(fieldData, @"[\dA-Z $%*+\-.\/]", out result))
             {
                 throw (new FormatException($"Barcode of type {Name} data contain forbiden characters - {result}"));
             }

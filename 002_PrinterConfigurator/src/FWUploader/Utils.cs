@@ -56,7 +56,7 @@ namespace PrinterConfigurator
                 using (Stream output = new FileStream(fileName, FileMode.CreateNew, FileAccess.Write, FileShare.None))
                 {
                     int length;
-                    int currentLength = 0;
+                    long currentLength = 0;
                     byte[] buffer = new byte[4096];
                     while ((length = input.Read(buffer, 0, buffer.Length)) > 0)
                     {
@@ -66,7 +66,8 @@ namespace PrinterConfigurator
                         // Show progress bar
                         if (progressBar != null)
                         {
-                            int progress = (int)(currentLength * 100 / contentLength);
+                            // An unknown length (0 or -1) shows no progress.
+                            int progress = contentLength > 0 ? (int)(currentLength * 100 / contentLength) : 0;
                             progressBar.Value = progress;
                             progressBar.Refresh();
                         }

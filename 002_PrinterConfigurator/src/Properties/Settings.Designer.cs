@@ -86,7 +86,7 @@ namespace PrinterConfigurator.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://updates.example/")]
         public string UpdateServer {
             get {
                 return ((string)(this["UpdateServer"]));

@@ -131,7 +131,7 @@ namespace PrinterConfigurator.SoftwareUpdater
 				if (cmd2.Equals(MainForm.cmdBootloaderDataBlock))
 				{
 					_controls.Progress.Infinite(false);
-					_controls.Progress.Msg = $"Uploading data blocks {i + 1}/{numOfBlocks} ";
+					_controls.Progress.Msg = $"Uploading data blocks {i}/{numOfBlocks} ";
 				}
 				if (cmd2.Equals(MainForm.cmdClearBootloaderArea))
 				{
@@ -337,7 +337,7 @@ namespace PrinterConfigurator.SoftwareUpdater
 			{
 				throw new BootloaderUpdateException("No response for command: " + cmd.Name);
 			}
-			if (!Version.TryParse(Encoding.ASCII.GetString(readBytes, 1, 11), out Version result))
+			if (readBytes.Length < 12 || !Version.TryParse(Encoding.ASCII.GetString(readBytes, 1, 11), out Version result))
 			{
 				return new Version("0.0.0.0");
 			}

@@ -143,7 +143,8 @@ namespace PrinterConfigurator.SoftwareUpdater
 			using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
 			{
 				fs.Seek(StartPos, SeekOrigin.Begin);
-				byte[] bytes = BitConverter.GetBytes((uint)(EndPos + 1 - StartPos) / 256u);
+				// The loop below sends a last, padded block for a range that ends inside one.
+				byte[] bytes = BitConverter.GetBytes((uint)(EndPos + 256 - StartPos) / 256u);
 				MainForm.cmdBlockCountRequest.Bytes[1] = bytes[2];
 				MainForm.cmdBlockCountRequest.Bytes[2] = bytes[1];
 				MainForm.cmdBlockCountRequest.Bytes[3] = bytes[0];
@@ -208,7 +209,7 @@ namespace PrinterConfigurator.SoftwareUpdater
 				}
 				if (cmd2.Equals(MainForm.cmdDataBlock))
 				{
-					_controls.Progress.Msg = $"Uploading data blocks {i + 1}/{numOfBlocks} ";
+					_controls.Progress.Msg = $"Uploading data blocks {i - 1}/{numOfBlocks} ";
 				}
 				if (cmd2.Equals(MainForm.cmdEraseBlocks))
 				{

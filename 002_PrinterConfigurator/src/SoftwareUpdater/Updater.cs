@@ -120,13 +120,15 @@ namespace PrinterConfigurator.SoftwareUpdater
 		protected FirmwareInfo SelectFirmwareFromList()
 		{
 			List<FirmwareInfo> firmwares = GetFirmwares();
-			var vForm = new VersionForm();
-			Utils.PrepareVersions(vForm, firmwares);
-			if (vForm.ShowDialog() != DialogResult.OK)
+			using (var vForm = new VersionForm())
 			{
-				return null;
+				Utils.PrepareVersions(vForm, firmwares);
+				if (vForm.ShowDialog() != DialogResult.OK)
+				{
+					return null;
+				}
+				return firmwares.FirstOrDefault(a => a.Version == new Version(vForm.SelectedCode));
 			}
-			return firmwares.FirstOrDefault(a => a.Version == new Version(vForm.SelectedCode));
 		}
 
 		protected static List<AppInfo> GetApplications()
@@ -147,7 +149,7 @@ namespace PrinterConfigurator.SoftwareUpdater
 		private string ReadBinaryCountByOffset(string fileName, long offset, int count)
 		{
 			string s = string.Empty;
-			using (var br = new BinaryReader(File.Open(fileName, FileMode.Open)))
+			using (var br = new BinaryReader(File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
 			{
 				br.BaseStream.Seek(offset, SeekOrigin.Begin);
 				byte[] verBytes = br.ReadBytes(count);

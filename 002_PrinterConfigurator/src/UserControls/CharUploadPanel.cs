@@ -109,6 +109,12 @@ namespace PrinterConfigurator.UserControls
                         }
                         line = comReg.Replace(line, "");
                         line = line.Replace("\t", "").Replace(" ", "");
+                        // A line of blanks or of a comment alone holds no data: it is no data line.
+                        if (line.Length == 0)
+                        {
+                            lineNo--;
+                            continue;
+                        }
                         if (line[line.Length - 1] == ',') line = line.Remove(line.Length - 1, 1); // Remove last ','
                         
                         CharacterData cd = null;

@@ -25,6 +25,7 @@ namespace PrinterConfigurator.UserControls
                 {
                     var origBitmap = (Bitmap)new Bitmap(openBitmapDialog.FileName);
                     var bitmap = (Bitmap)Utils.ConvertToProperFormat(origBitmap, origBitmap.Size);
+                    origBitmap.Dispose();
                     pictureBox.Tag = bitmap;
                     // Resize for preview
                     var ratio = (float)bitmap.Width / bitmap.Height;
@@ -60,10 +61,11 @@ namespace PrinterConfigurator.UserControls
             {
                 var bitmap = (Bitmap)pictureBox.Tag;
                 // Offsets by half the size difference to centre the full-size preview over the
-                // box.
-                var form = new LogoPreview(bitmap, new Point(PointToScreen(pictureBox.Location).X + Location.X- (bitmap.Width - pictureBox.Width) /2,
-                    PointToScreen(pictureBox.Location).Y + Location.Y - (bitmap.Height - pictureBox.Height) / 2));
+                // box, whose screen point already holds this panel's place.
+                var form = new LogoPreview(bitmap, new Point(PointToScreen(pictureBox.Location).X - (bitmap.Width - pictureBox.Width) /2,
+                    PointToScreen(pictureBox.Location).Y - (bitmap.Height - pictureBox.Height) / 2));
                 form.ShowDialog();
+                form.Dispose();
             }
         }
     }

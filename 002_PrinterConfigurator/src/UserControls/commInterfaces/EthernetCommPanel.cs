@@ -58,7 +58,7 @@ namespace PrinterConfigurator.UserControls.commInterfaces
                 e.Cancel = false;
                 _ethernetComm.Port = 9100;
             }
-            else if (int.TryParse(comboBoxTcpPort.Text, out int port) && port <= 65535)
+            else if (int.TryParse(comboBoxTcpPort.Text, out int port) && port > 0 && port <= 65535)
             {
                 errorProvider.SetError(comboBoxTcpPort, string.Empty);
                 e.Cancel = false;

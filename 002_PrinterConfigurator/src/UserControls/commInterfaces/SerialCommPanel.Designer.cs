@@ -75,7 +75,7 @@ namespace PrinterConfigurator.UserControls.commInterfaces
             this.tableLayoutPanelComSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 35F));
             this.tableLayoutPanelComSettings.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 65F));
             this.tableLayoutPanelComSettings.Controls.Add(this.labelComPanelPort, 0, 1);
-            this.tableLayoutPanelComSettings.Controls.Add(this.comboBoxCom, 0, 1);
+            this.tableLayoutPanelComSettings.Controls.Add(this.comboBoxCom, 1, 1);
             this.tableLayoutPanelComSettings.Controls.Add(this.comboBoxBaudRate, 1, 0);
             this.tableLayoutPanelComSettings.Controls.Add(this.labelComPanelBaudRate, 0, 0);
             this.tableLayoutPanelComSettings.Dock = System.Windows.Forms.DockStyle.Top;

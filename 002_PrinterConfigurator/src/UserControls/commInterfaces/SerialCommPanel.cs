@@ -53,6 +53,7 @@ namespace PrinterConfigurator.UserControls.commInterfaces
                 
                 _serialComm.CloseSerial();
             }
+            advanced.Dispose();
         }
 
         private void comboBoxCom_SelectedIndexChanged(object sender, EventArgs e)

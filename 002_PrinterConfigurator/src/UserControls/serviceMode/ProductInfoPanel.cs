@@ -67,9 +67,9 @@ namespace PrinterConfigurator.UserControls.serviceMode
             {
                 var ascii = Encoding.ASCII.GetBytes(this.textBoxTypeId.Text.PadRight(12, '\0'));
 
-                // Type ID is stored as a number, not a character: "2" becomes byte 2. MaxLength 1
-                // leaves bytes 1–11 as the zero padding.
-                pModelName[0] = (byte)(ascii[0] - (byte)'0');
+                // Type ID is stored as a number, not a character: "2" becomes byte 2, an empty box
+                // 0. MaxLength 1 leaves bytes 1–11 as the zero padding.
+                pModelName[0] = (byte)(ascii[0] == 0 ? 0 : ascii[0] - (byte)'0');
                 for (int i = 1; i < 12; i++)
                     pModelName[i] = ascii[i];
             }
@@ -174,13 +174,12 @@ namespace PrinterConfigurator.UserControls.serviceMode
         }
 
         /// <summary>
-        /// The argument goes straight to ReadOnly, so true locks the five editable boxes and false
-        /// unlocks them.
+        /// True unlocks the five editable boxes and false locks them.
         /// </summary>
         public void EnableEditableInfo(bool enable)
         {
             textBoxTypeId.ReadOnly = textBoxManufacturer.ReadOnly =
-                textBoxSerialNumber.ReadOnly = textBoxEthernetMAC.ReadOnly = textBoxModelName.ReadOnly = enable;
+                textBoxSerialNumber.ReadOnly = textBoxEthernetMAC.ReadOnly = textBoxModelName.ReadOnly = !enable;
         }
     }
 }
