@@ -26,9 +26,9 @@ for dev in $devices; do
 	(exec 3<>$dev; exec sleep infinity) &
 	echo $! >> logs/pids
 done
-config=../002_PrinterConfigurator/bin/Debug/net48/PrinterConfigurator.exe.config
+config=../PrinterConfigurator/bin/Debug/net48/PrinterConfigurator.exe.config
 if [ -f "$config" ]; then
 	sed -i 's|<value>https\?://[^<]*/</value>|<value>http://127.0.0.1:8000/</value>|' "$config"
 fi
 echo "Stand-ins started. Start PrinterConfigurator with:"
-echo "  LD_PRELOAD=$PWD/build/ptyioctl.so PATH=$PWD/bin:\$PATH MONO_IOMAP=all mono 002_PrinterConfigurator/bin/Debug/net48/PrinterConfigurator.exe"
+echo "  LD_PRELOAD=$PWD/build/ptyioctl.so PATH=$PWD/bin:\$PATH MONO_IOMAP=all mono PrinterConfigurator/bin/Debug/net48/PrinterConfigurator.exe"
