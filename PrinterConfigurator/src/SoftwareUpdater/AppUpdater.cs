@@ -22,13 +22,13 @@ namespace PrinterConfigurator.SoftwareUpdater
             update = null;
 
             // Get latest available application from server
-            var lastestSoft = GetLatestApplication();
+            var latestSoft = GetLatestApplication();
 
             // Check if application needs update
-            if (Assembly.GetEntryAssembly().GetName().Version < lastestSoft.Version)
+            if (Assembly.GetEntryAssembly().GetName().Version < latestSoft.Version)
             {
-                this.AppUpdate = lastestSoft;
-                update = lastestSoft.Version;
+                this.AppUpdate = latestSoft;
+                update = latestSoft.Version;
             }
 
             return (update != null);

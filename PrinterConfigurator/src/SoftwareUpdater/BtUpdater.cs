@@ -121,55 +121,55 @@ namespace PrinterConfigurator.SoftwareUpdater
 			_controls.Progress.Set(count + 1);
 			for (int i = 0; i < count; i++)
 			{
-				Command cmd2 = _cmdQueue.Dequeue();
-				if (cmd2.Equals(MainForm.cmdResetPrinter))
+				Command cmd = _cmdQueue.Dequeue();
+				if (cmd.Equals(MainForm.cmdResetPrinter))
 				{
 					IsBootloaderModeEntered = false;
 					IsBootloaderUploadFirst = false;
 					_controls.Progress.End();
 				}
-				if (cmd2.Equals(MainForm.cmdBootloaderDataBlock))
+				if (cmd.Equals(MainForm.cmdBootloaderDataBlock))
 				{
 					_controls.Progress.Infinite(false);
 					_controls.Progress.Msg = $"Uploading data blocks {i}/{numOfBlocks} ";
 				}
-				if (cmd2.Equals(MainForm.cmdClearBootloaderArea))
+				if (cmd.Equals(MainForm.cmdClearBootloaderArea))
 				{
 					_controls.Progress.Msg = Resources.msg_erasingFlashMemomy;
 					_controls.Progress.Infinite(true);
-					dataReaded = _controls.WorkWith(cmd2.Bytes, cmd2.Read, 2000);
+					dataReaded = _controls.WorkWith(cmd.Bytes, cmd.Read, 2000);
 				}
-				else if (cmd2.Equals(MainForm.cmdBootloaderDataBlock) && i == count - 2)
+				else if (cmd.Equals(MainForm.cmdBootloaderDataBlock) && i == count - 2)
 				{
-					dataReaded = _controls.WorkWith(cmd2.Bytes, cmd2.Read, 100);
+					dataReaded = _controls.WorkWith(cmd.Bytes, cmd.Read, 100);
 				}
 				else
 				{
-					dataReaded = _controls.WorkWith(cmd2.Bytes, cmd2.Read, 0);
+					dataReaded = _controls.WorkWith(cmd.Bytes, cmd.Read, 0);
 				}
-				if (cmd2.Equals(MainForm.cmdClearBootloaderArea) || cmd2.Equals(MainForm.cmdBootloaderDataBlock))
+				if (cmd.Equals(MainForm.cmdClearBootloaderArea) || cmd.Equals(MainForm.cmdBootloaderDataBlock))
 				{
 					if (dataReaded.Length == 0)
 					{
-						throw new BootloaderUpdateException("No response for command: " + cmd2.Name);
+						throw new BootloaderUpdateException("No response for command: " + cmd.Name);
 					}
 					byte responce = dataReaded[0];
 					bool valid = false;
-					if (dataReaded.Length >= 4 && IsExpectedResponse(cmd2, responce))
+					if (dataReaded.Length >= 4 && IsExpectedResponse(cmd, responce))
 					{
-						valid = (cmd2.CheckCRC(dataReaded) && Encoding.ASCII.GetString(dataReaded, 1, 2).Equals("OK"));
+						valid = (cmd.CheckCRC(dataReaded) && Encoding.ASCII.GetString(dataReaded, 1, 2).Equals("OK"));
 						if (dataReaded.Length == 8)
 						{
-							valid &= (cmd2.CheckCRC(dataReaded) && Encoding.ASCII.GetString(dataReaded, 5, 2).Equals("OK"));
+							valid &= (cmd.CheckCRC(dataReaded) && Encoding.ASCII.GetString(dataReaded, 5, 2).Equals("OK"));
 						}
 					}
 					else
 					{
-						throw new BootloaderUpdateException($"Responce not expected for: {cmd2.Name}, responce: {responce}");
+						throw new BootloaderUpdateException($"Responce not expected for: {cmd.Name}, responce: {responce}");
 					}
 					if (!valid)
 					{
-						throw new BootloaderUpdateException($"Negative response for command: {cmd2.Name}, rejected: {responce}");
+						throw new BootloaderUpdateException($"Negative response for command: {cmd.Name}, rejected: {responce}");
 					}
 				}
 				_controls.Progress.Increment();
@@ -291,22 +291,19 @@ namespace PrinterConfigurator.SoftwareUpdater
 			Version currentBt = GetBtVersion();
 			if (currentBt == new Version("0.0.0.0"))
 			{
-				string message = "Failed to detect current Bootloader version.\n\nContinue?";
-				return Utils.ShowQuestion(message);
+				return Utils.ShowQuestion("Failed to detect current Bootloader version.\n\nContinue?");
 			}
 			if (currentBt < btToUpload && currentBt < new Version("1.1.0.3"))
 			{
-				string message2 = "Update is not supported for the Booloader, which version is below 1.1.0.3!\n\nContact support for more info";
-				Utils.ShowError(message2);
+				Utils.ShowError("Update is not supported for the Booloader, which version is below 1.1.0.3!\n\nContact support for more info");
 				return false;
 			}
 			if (btToUpload <= new Version("1.0.0.1"))
 			{
-				string message3 = "Failed to detect uploadable file's Bootloader version.\n\nCheck the file";
-				Utils.ShowError(message3);
+				Utils.ShowError("Failed to detect uploadable file's Bootloader version.\n\nCheck the file");
 				return false;
 			}
-			if (!(btToUpload == currentBt))
+			if (btToUpload != currentBt)
 			{
 				if(!Utils.ShowQuestion("The Bootloader's version is different! Should upload the Bootloader first!\n\n" + $"{"Current version:", 17} {currentBt, -13}\n" + $"{"Update version: ", 17} {btToUpload, -13}\n\n" + "Continue?"))
 				{
@@ -346,14 +343,12 @@ namespace PrinterConfigurator.SoftwareUpdater
 
 		protected Version GetBtVersion()
 		{
-			Command cmdGetBootloaderVersion = MainForm.cmdGetBootloaderVersion.Clone();
-			return GetVersion(cmdGetBootloaderVersion);
+			return GetVersion(MainForm.cmdGetBootloaderVersion.Clone());
 		}
 
 		protected Version GetFwVersion()
 		{ 
-			Command cmdGetFirmwareVersion = MainForm.cmdGetFirmWareVersion.Clone();
-			return GetVersion(cmdGetFirmwareVersion);
+			return GetVersion(MainForm.cmdGetFirmWareVersion.Clone());
 		}
 
 		protected bool IsExpectedResponse(Command cmd, byte responceCommand)

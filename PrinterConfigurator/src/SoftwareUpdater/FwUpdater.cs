@@ -95,13 +95,11 @@ namespace PrinterConfigurator.SoftwareUpdater
 			Version currentFw = GetFwVersion();
 			if (currentFw == new Version("0.0.0.0"))
 			{
-				string message = "Failed to detect current Firmware version.\n\nContinue?";
-				return Utils.ShowQuestion(message);
+				return Utils.ShowQuestion("Failed to detect current Firmware version.\n\nContinue?");
 			}
 			if (fwToUpload <= new Version("1.0.0.1"))
 			{
-				string message2 = "File's Firmware version cannot be lower than 1.0.0.1!\n\nPlease, check the file!";
-				Utils.ShowError(message2);
+				Utils.ShowError("File's Firmware version cannot be lower than 1.0.0.1!\n\nPlease, check the file!");
 				return false;
 			}
 			if (fwToUpload <= currentFw && !Utils.ShowQuestion("The current Firmware is up-to-date:\n\n" + $"{"Current version:", -17} {currentFw, -12}\n" + $"{"Update version:", -17} {fwToUpload, -12}\n\n" + "Continue?"))
@@ -201,50 +199,50 @@ namespace PrinterConfigurator.SoftwareUpdater
 			_controls.Progress.Set(count + 1);
 			for (int i = 0; i < count; i++)
 			{
-				Command cmd2 = _cmdQueue.Dequeue();
-				if (cmd2.Equals(MainForm.cmdResetPrinter))
+				Command cmd = _cmdQueue.Dequeue();
+				if (cmd.Equals(MainForm.cmdResetPrinter))
 				{
 					IsBootloaderModeEntered = false;
 					_controls.Progress.End();
 				}
-				if (cmd2.Equals(MainForm.cmdDataBlock))
+				if (cmd.Equals(MainForm.cmdDataBlock))
 				{
 					_controls.Progress.Msg = $"Uploading data blocks {i - 1}/{numOfBlocks} ";
 				}
-				if (cmd2.Equals(MainForm.cmdEraseBlocks))
+				if (cmd.Equals(MainForm.cmdEraseBlocks))
 				{
 					_controls.Progress.Msg = Resources.msg_erasingFlashMemomy;
 					_controls.Progress.Infinite(true);
-					dataReaded = _controls.WorkWith(cmd2.Bytes, cmd2.Read, 10000);
+					dataReaded = _controls.WorkWith(cmd.Bytes, cmd.Read, 10000);
 					_controls.Progress.Infinite(false);
 				}
-				else if (cmd2.Equals(MainForm.cmdDataBlock) && i == count - 2)
+				else if (cmd.Equals(MainForm.cmdDataBlock) && i == count - 2)
 				{
-					dataReaded = _controls.WorkWith(cmd2.Bytes, cmd2.Read, 100);
+					dataReaded = _controls.WorkWith(cmd.Bytes, cmd.Read, 100);
 				}
 				else
 				{
-					dataReaded = _controls.WorkWith(cmd2.Bytes, cmd2.Read, 0);
+					dataReaded = _controls.WorkWith(cmd.Bytes, cmd.Read, 0);
 				}
-				if (cmd2.Equals(MainForm.cmdBlockCountRequest) || cmd2.Equals(MainForm.cmdDataBlock) || cmd2.Equals(MainForm.cmdEraseBlocks))
+				if (cmd.Equals(MainForm.cmdBlockCountRequest) || cmd.Equals(MainForm.cmdDataBlock) || cmd.Equals(MainForm.cmdEraseBlocks))
 				{
 					if (dataReaded.Length == 0)
 					{
-						throw new FirmwareUpdateException("No response for command: " + cmd2.Name);
+						throw new FirmwareUpdateException("No response for command: " + cmd.Name);
 					}
 					bool valid = false;
 					byte responce = dataReaded[0];
-					if (dataReaded.Length >= 4 && IsExpectedResponse(cmd2, responce))
+					if (dataReaded.Length >= 4 && IsExpectedResponse(cmd, responce))
 					{
-						valid = (cmd2.CheckCRC(dataReaded) && System.Text.Encoding.ASCII.GetString(dataReaded, 1, 2).Equals("OK"));
+						valid = (cmd.CheckCRC(dataReaded) && System.Text.Encoding.ASCII.GetString(dataReaded, 1, 2).Equals("OK"));
 						if (dataReaded.Length == 8)
 						{
-							valid &= (cmd2.CheckCRC(dataReaded) && System.Text.Encoding.ASCII.GetString(dataReaded, 5, 2).Equals("OK"));
+							valid &= (cmd.CheckCRC(dataReaded) && System.Text.Encoding.ASCII.GetString(dataReaded, 5, 2).Equals("OK"));
 						}
 					}
 					if (!valid)
 					{
-						throw new FirmwareUpdateException($"Negative response for command: {cmd2.Name}, rejected: {responce}");
+						throw new FirmwareUpdateException($"Negative response for command: {cmd.Name}, rejected: {responce}");
 					}
 				}
 				_controls.Progress.Increment();

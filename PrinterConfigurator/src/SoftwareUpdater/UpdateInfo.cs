@@ -54,11 +54,11 @@ namespace PrinterConfigurator.SoftwareUpdater
 		{
 			if (typeof(T) == typeof(FirmwareInfo))
 			{
-				FirmwareInfo st = info as FirmwareInfo;
-				return $"{UpdateInfo<T>.firmwareURL}{st.FileName}";
+				FirmwareInfo firmware = info as FirmwareInfo;
+				return $"{UpdateInfo<T>.firmwareURL}{firmware.FileName}";
 			}
-			AppInfo vt = info as AppInfo;
-			return $"{UpdateInfo<T>.softwareURL}{vt.Version}/" + WebUtility.UrlEncode(vt.FileName);
+			AppInfo app = info as AppInfo;
+			return $"{UpdateInfo<T>.softwareURL}{app.Version}/" + WebUtility.UrlEncode(app.FileName);
 		}
 	}
 }
