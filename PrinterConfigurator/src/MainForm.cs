@@ -110,7 +110,7 @@ namespace PrinterConfigurator
             {
                 try
                 {
-                    comm.SafeSettings();
+                    comm.SaveSettings();
                 }
                 catch (NotSupportedException)
                 {
@@ -126,7 +126,7 @@ namespace PrinterConfigurator
             panelConnection.Controls.Add(panel);
             string msg = null;
             var listed = panel is UsbCommPanel usb ? usb.EnumerateUsbPrinters(out msg)
-                : !(panel is BlueToothCommPanel bt) || bt.EnumerateUsbPrinters(out msg);
+                : !(panel is BlueToothCommPanel bt) || bt.EnumerateBluetoothPrinters(out msg);
             if (!listed)
             {
                 Utils.ShowError(msg);

@@ -17,7 +17,7 @@ namespace PrinterConfigurator.UserControls
 		{
 			this.components = new System.ComponentModel.Container();
 			this.tbSelectedFontFile = new System.Windows.Forms.TextBox();
-			this.label16 = new System.Windows.Forms.Label();
+			this.labelAllowedFontSize = new System.Windows.Forms.Label();
 			this.labelSelectedFontFile = new System.Windows.Forms.Label();
 			this.label11 = new System.Windows.Forms.Label();
 			this.linkLabelLaunchFontEditor = new System.Windows.Forms.LinkLabel();
@@ -39,14 +39,14 @@ namespace PrinterConfigurator.UserControls
 			this.tbSelectedFontFile.Text = "fontFile";
 			this.tbSelectedFontFile.Visible = false;
 			// 
-			// label16
+			// labelAllowedFontSize
 			// 
-			this.label16.Location = new System.Drawing.Point(97, 96);
-			this.label16.Name = "label16";
-			this.label16.Size = new System.Drawing.Size(148, 13);
-			this.label16.TabIndex = 15;
-			this.label16.Text = "Allowed font size: 12x24";
-			this.label16.TextAlign = System.Drawing.ContentAlignment.TopRight;
+			this.labelAllowedFontSize.Location = new System.Drawing.Point(97, 96);
+			this.labelAllowedFontSize.Name = "labelAllowedFontSize";
+			this.labelAllowedFontSize.Size = new System.Drawing.Size(148, 13);
+			this.labelAllowedFontSize.TabIndex = 15;
+			this.labelAllowedFontSize.Text = "Allowed font size: 12x24";
+			this.labelAllowedFontSize.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
 			// labelSelectedFontFile
 			// 
@@ -121,7 +121,7 @@ namespace PrinterConfigurator.UserControls
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.cbFonts);
 			this.Controls.Add(this.tbSelectedFontFile);
-			this.Controls.Add(this.label16);
+			this.Controls.Add(this.labelAllowedFontSize);
 			this.Controls.Add(this.labelSelectedFontFile);
 			this.Controls.Add(this.label11);
 			this.Controls.Add(this.linkLabelLaunchFontEditor);
@@ -134,7 +134,7 @@ namespace PrinterConfigurator.UserControls
 		}
 
 		private System.Windows.Forms.TextBox tbSelectedFontFile;
-		private System.Windows.Forms.Label label16;
+		private System.Windows.Forms.Label labelAllowedFontSize;
 		private System.Windows.Forms.Label labelSelectedFontFile;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.LinkLabel linkLabelLaunchFontEditor;

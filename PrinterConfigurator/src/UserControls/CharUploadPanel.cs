@@ -203,11 +203,11 @@ namespace PrinterConfigurator.UserControls
         {
             if (cbFonts.SelectedValue.Equals(CharacterType.FontA))
             {
-                label16.Text = "Allowed font size: 12x24";
+                labelAllowedFontSize.Text = "Allowed font size: 12x24";
             }
             else
             {
-                label16.Text = "Allowed font size: 8x16";
+                labelAllowedFontSize.Text = "Allowed font size: 8x16";
             }
         }
     }

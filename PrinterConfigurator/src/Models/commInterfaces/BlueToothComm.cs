@@ -6,7 +6,7 @@ namespace PrinterConfigurator.Models.commInterfaces
 {
     public class BlueToothComm : ICommInterface
     {
-        public delegate void MessageHandler(string line1, string line2);
+        public delegate void MessageHandler(string hexLines, string textLines);
 
         public event MessageHandler PrintMsg;
         public BluetoothPrinter BluetoothPrinter { get; set; }
@@ -21,7 +21,7 @@ namespace PrinterConfigurator.Models.commInterfaces
             throw new System.NotSupportedException();
         }
 
-        public void SafeSettings()
+        public void SaveSettings()
         {
             throw new System.NotSupportedException();
         }

@@ -28,7 +28,7 @@ namespace PrinterConfigurator.Models.commInterfaces
             IsPermanentConnection = Settings.Default.EthernetPermanentConnection;
         }
 
-        public override void SafeSettings()
+        public override void SaveSettings()
         {
             Settings.Default.EthernetIpAddress = IpAddress;
             Settings.Default.EthernetPort = Port;

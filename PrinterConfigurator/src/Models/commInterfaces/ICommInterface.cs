@@ -15,7 +15,7 @@ namespace PrinterConfigurator.Models.commInterfaces
 
         void LoadSettings();
 
-        void SafeSettings();
+        void SaveSettings();
 
         byte[] WorkWith(byte[] bytes, bool read, int timeout = 0);
     }

@@ -36,7 +36,7 @@ namespace PrinterConfigurator.Models.commInterfaces
             AdvancedSettings = Settings.Default.SerialAdvancedSettings;
         }
 
-        public override void SafeSettings()
+        public override void SaveSettings()
         {
             Settings.Default.SerialPort = Port;
             Settings.Default.SerialBaudRate = BaudRate;

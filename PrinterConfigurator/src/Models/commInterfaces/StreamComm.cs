@@ -24,7 +24,7 @@ namespace PrinterConfigurator.Models.commInterfaces
 
         public abstract void LoadSettings();
 
-        public abstract void SafeSettings();
+        public abstract void SaveSettings();
 
         /// <summary>
         /// Sends the bytes and returns the answer, or null when none came within the timeout.

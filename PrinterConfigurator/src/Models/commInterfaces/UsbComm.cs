@@ -18,7 +18,7 @@ namespace PrinterConfigurator.Models.commInterfaces
         {
         }
 
-        public override void SafeSettings()
+        public override void SaveSettings()
         {
         }
 

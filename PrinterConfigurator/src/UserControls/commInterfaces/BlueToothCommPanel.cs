@@ -22,7 +22,7 @@ namespace PrinterConfigurator.UserControls.commInterfaces
         /// Clears first so repeated calls don't add duplicates. Only Win32Exception is caught;
         /// other exceptions reach the caller.
         /// </summary>
-        internal bool EnumerateUsbPrinters(out string msg)
+        internal bool EnumerateBluetoothPrinters(out string msg)
         {
             msg = string.Empty;
             try

@@ -94,10 +94,10 @@ namespace PrinterConfigurator.UserControls.factorymode
         /// <summary>
         /// Passing true shows the file name box and its label. Both start hidden.
         /// </summary>
-        public void FilenameVisible(bool isHidden)
+        public void FilenameVisible(bool isVisible)
         {
-            textBoxFWFileName.Visible = isHidden;
-            labelSelectedFile.Visible = isHidden;
+            textBoxFWFileName.Visible = isVisible;
+            labelSelectedFile.Visible = isVisible;
         }
 
         public void ShowFwRanges(bool show)

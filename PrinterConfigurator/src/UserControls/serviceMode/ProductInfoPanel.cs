@@ -63,15 +63,15 @@ namespace PrinterConfigurator.UserControls.serviceMode
         /// </summary>
         private unsafe void textBoxTypeId_TextChanged(object sender, EventArgs e)
         {
-            fixed (byte* pModelName = MainForm.productInfo.Type_ID)
+            fixed (byte* pTypeId = MainForm.productInfo.Type_ID)
             {
                 var ascii = Encoding.ASCII.GetBytes(this.textBoxTypeId.Text.PadRight(12, '\0'));
 
                 // Type ID is stored as a number, not a character: "2" becomes byte 2, an empty box
                 // 0. MaxLength 1 leaves bytes 1–11 as the zero padding.
-                pModelName[0] = (byte)(ascii[0] == 0 ? 0 : ascii[0] - (byte)'0');
+                pTypeId[0] = (byte)(ascii[0] == 0 ? 0 : ascii[0] - (byte)'0');
                 for (int i = 1; i < 12; i++)
-                    pModelName[i] = ascii[i];
+                    pTypeId[i] = ascii[i];
             }
         }
 
