@@ -30,7 +30,7 @@ namespace PrinterConfigurator.Barcodes
 
             // The first and last characters must come from the same group: A-D, a-d or digits.
             // Mixed cases, like "A123b", are rejected.
-            if(!CharsInRange(fieldData[0], fieldData[fieldData.Length-1]) && !CharsInRange(fieldData[0], fieldData[fieldData.Length - 1]))
+            if(!CharsInRange(fieldData[0], fieldData[fieldData.Length - 1]))
                 throw (new FormatException($"Barcode of type {Name} data's firsts and last values should be of same type!"));
 
             // The regex is case-insensitive, so "A12B3C" holds three a-d letters and is rejected.

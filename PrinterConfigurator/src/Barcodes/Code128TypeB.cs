@@ -7,10 +7,10 @@ namespace PrinterConfigurator.Barcodes
 {
     public class Code128TypeB : Barcode
     {
-        private const byte _d1 = 0x7B;
-        private const byte _d2 = 0x42;
+        private const byte _codeSetSelect = 0x7B;
+        private const byte _codeSetB = 0x42;
 
-        public Code128TypeB(PrinterConfigurator.UserControls.IBarcodePanelAction data, int dataMinLength, int dataMaxLength) : base(data, dataMinLength, dataMaxLength)
+        public Code128TypeB(PrinterConfigurator.UserControls.IBarcodePanelAction panelActions, int dataMinLength, int dataMaxLength) : base(panelActions, dataMinLength, dataMaxLength)
         {
             Name = "CODE 128 (Type B)";
             Example = "ABCabc";
@@ -29,7 +29,7 @@ namespace PrinterConfigurator.Barcodes
             {
                 // The two prefix bytes are always prepended to the ASCII bytes of the field data.
                 // Characters outside ASCII become '?' rather than failing.
-                data = (new[] {_d1, _d2}.Concat(Encoding.ASCII.GetBytes(fieldData))).ToArray();
+                data = (new[] {_codeSetSelect, _codeSetB}.Concat(Encoding.ASCII.GetBytes(fieldData))).ToArray();
 
                 return true;
             }

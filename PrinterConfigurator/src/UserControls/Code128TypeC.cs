@@ -12,12 +12,12 @@ namespace PrinterConfigurator.UserControls
         /// <summary>
         /// {
         /// </summary>
-        private const byte _d1 = 123;
+        private const byte _codeSetSelect = 123;
 
         /// <summary>
         /// C
         /// </summary>
-        private const byte _d2 = 67;
+        private const byte _codeSetC = 67;
 
         public Code128TypeC(IBarcodePanelAction panelActions, int dataMinLength, int dataMaxLength) : base(panelActions, dataMinLength, dataMaxLength)
         {
@@ -39,7 +39,7 @@ namespace PrinterConfigurator.UserControls
                 //split data in groups of 2
                 var groups = SplitEveryNth(fieldData, 2);
                 //convert all to byte and concat
-                data = new byte[] { _d1, _d2 }.Concat(CovertStrArrToByteArr(groups)).ToArray();
+                data = new byte[] { _codeSetSelect, _codeSetC }.Concat(ConvertStrArrToByteArr(groups)).ToArray();
 
                 return true;
             }
@@ -66,7 +66,7 @@ namespace PrinterConfigurator.UserControls
         /// </summary>
         /// <param name="strings"></param>
         /// <returns></returns>
-        private byte[] CovertStrArrToByteArr(string[] strings)
+        private byte[] ConvertStrArrToByteArr(string[] strings)
         {
             // Pairs hold two digits, so each value stays within 0-99 and fits a byte.
             return strings.Select(s => (byte)int.Parse(s)).ToArray();
