@@ -63,10 +63,9 @@ namespace FontEditor
                         AllowDrop = true,
                         Tag = y * this.CellCount.Width + x,
                     };
-                    var cc = c;
-                    cc.MouseDown += charControl_MouseDown;
-                    cc.MouseUp += charControl_MouseUp;
-                    cc.DragOver += charControl_DragOver;
+                    c.MouseDown += charControl_MouseDown;
+                    c.MouseUp += charControl_MouseUp;
+                    c.DragOver += charControl_DragOver;
                     control[x][y] = c;
                     this.Controls.Add(c);
                 }

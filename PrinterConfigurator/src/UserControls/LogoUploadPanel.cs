@@ -23,8 +23,8 @@ namespace PrinterConfigurator.UserControls
             {
                 try
                 {
-                    var origBitmap = (Bitmap)new Bitmap(openBitmapDialog.FileName);
-                    var bitmap = (Bitmap)Utils.ConvertToProperFormat(origBitmap, origBitmap.Size);
+                    var origBitmap = new Bitmap(openBitmapDialog.FileName);
+                    var bitmap = Utils.ConvertToProperFormat(origBitmap, origBitmap.Size);
                     origBitmap.Dispose();
                     pictureBox.Tag = bitmap;
                     // Resize for preview
