@@ -93,7 +93,7 @@ namespace FontEditor
 		public void UpdateChar(Bitmap bitmap)
 		{
 			this.Padding = new Point(0, 0);
-			var _char = new List<string>();
+			var rows = new List<string>();
 			for (int i = 0; i < bitmap.Height; i++)
 			{
 				var line = "";
@@ -105,9 +105,9 @@ namespace FontEditor
 					string data = colour == Color.FromArgb(0, 0, 0) ? "1" : "0";
 					line += data;
 				}
-				_char.Add(line);
+				rows.Add(line);
 			}
-			this.Char = _char;
+			this.Char = rows;
 		}
 	}
 }

@@ -69,28 +69,28 @@ namespace FontEditor
         /// </summary>
         public static void ParseBytes(FontInfo fontInfo)
         {
-            FormatTypes tmp = fontInfo.formatType;
+            FormatTypes state = fontInfo.formatType;
             int length = fontInfo.bytes * fontInfo.FontSize.Height;
-            switch (tmp) {
+            switch (state) {
                 case FormatTypes.Format1:
                     for (int lineIndex = currentLine; lineIndex < fontInfo.lines.Length; lineIndex++) {
                         currentLine = lineIndex;
                         string line = fontInfo.lines[lineIndex];
-                        switch (tmp) {
+                        switch (state) {
                             case FormatTypes.Format1: 
                                 if (new Regex(@"\sBitmapFont\s.*_\d{1,2}x\d{1,2}.*").Match(line).Success) {
                                     // Adding the count of split parts advances the enum past
                                     // Format1, so a header line with a brace reaches the bitmap
                                     // states.
-                                    tmp += line.Split(new char[] { '{' }).Length;
+                                    state += line.Split(new char[] { '{' }).Length;
                                 }
                                 continue;
                             case FormatTypes.Format1BitmapHeader:
                             case FormatTypes.Format1Bitmap:
                                 // Each further opening brace steps the state; lines are skipped
                                 // until the data state is reached.
-                                tmp += (line.Split(new char[] { '{' }).Length - 1);
-                                if (tmp == FormatTypes.Format1BitmapHeader) {
+                                state += (line.Split(new char[] { '{' }).Length - 1);
+                                if (state == FormatTypes.Format1BitmapHeader) {
                                     continue;
                                 }
                                 break;    

@@ -308,7 +308,7 @@ namespace FontEditor
 			// Indexed by Num; each entry ends up holding the index of that glyph's row data in
 			// charRows, used for the offset table. A country's view may number more glyphs than
 			// the shown one, so it has room for every glyph of every view.
-			var bitmap = new int[chars.Sum(slot => slot.Values.Cast<List<CharInfo>>().Sum(list => list.Count))];
+			var rowIndices = new int[chars.Sum(slot => slot.Values.Cast<List<CharInfo>>().Sum(list => list.Count))];
 
 			var isSimpleFont = this.formatType == FormatTypes.Format1 &&
 								Path.GetFileName(this.fileName).ToUpper().StartsWith("CP_");
@@ -336,7 +336,7 @@ namespace FontEditor
 							fileOutput.Add((first ? "#" : "#el") + "if COUNTRY == COUNTRY_" + c.Key);
 							fileOutput.Add("");
 							first = false;
-							CreateLines((List<CharInfo>)c.Value, ref fileOutput, ref bitmap, ref charRows);
+							CreateLines((List<CharInfo>)c.Value, ref fileOutput, ref rowIndices, ref charRows);
 						}
 					}
 					fileOutput.Add("");
@@ -344,7 +344,7 @@ namespace FontEditor
 					fileOutput.Add("");
 				}
 
-				CreateLines((List<CharInfo>)chars[i]["Other..."], ref fileOutput, ref bitmap, ref charRows);
+				CreateLines((List<CharInfo>)chars[i]["Other..."], ref fileOutput, ref rowIndices, ref charRows);
 
 				if (chars[i].Count > 1)
 				{
@@ -370,12 +370,12 @@ namespace FontEditor
 				string line = "";
 				// Offsets are in bytes: row index times bytes per glyph, e.g. 2 bytes by 16 rows
 				// gives 32 per glyph.
-				var num = bytes * FontSize.Height; 
-				for (int i = 0; i < bitmap.Length; i++)
+				var bytesPerGlyph = bytes * FontSize.Height; 
+				for (int i = 0; i < rowIndices.Length; i++)
 				{
-					var hexNumber = Convert.ToString(bitmap[i] * num, 16);
+					var hexNumber = Convert.ToString(rowIndices[i] * bytesPerGlyph, 16);
 					line += "0x" + new string('0', 4 - hexNumber.Length) + hexNumber + ", ";
-					// Eight offsets per output line.
+					// Eight rowIndices per output line.
 					if(i % 8 == 7)
 					{
 						fileOutput.Add("\t" + line);
@@ -396,7 +396,7 @@ namespace FontEditor
 			File.WriteAllLines(fileName, fileOutput.ToArray());
 		}
 
-		private void CreateLines(List<CharInfo> c, ref List<string> fileOutput, ref int[] bitmap, ref List<string> charRows)
+		private void CreateLines(List<CharInfo> c, ref List<string> fileOutput, ref int[] rowIndices, ref List<string> charRows)
 		{
 			if (c.Count > 0)
 			{
@@ -426,7 +426,7 @@ namespace FontEditor
 					
 					for (int j = 0; j < FontSize.Height*width;)
 					{
-						var htemp = j;
+						var rowStart = j;
 						
 						var y = j / width + character.Padding.Y;
 						string s;
@@ -451,9 +451,9 @@ namespace FontEditor
 
 						// The inner loop advances j itself, one word per pass, until the row
 						// string is consumed.
-						while ((j-htemp) * wordLength < s.Length)
+						while ((j-rowStart) * wordLength < s.Length)
 						{
-							var number = s.Substring((j - htemp) * wordLength, wordLength);
+							var number = s.Substring((j - rowStart) * wordLength, wordLength);
 							
 							// Если Формат 2, то слово следует реверсивно
 							if (this.formatType == FormatTypes.Format2)
@@ -477,11 +477,11 @@ namespace FontEditor
 						// character.
 						int num = character.Num > 32 ? character.Num : 0;
 						char ch = (char) num;
-						var guid = string.Format("/* {1} 0x{0:X2} ({0: #}) */\t", character.Num, ch == 0 ? ' ' : ch);
-						fileOutput.Add(guid + row + ",");
+						var comment = string.Format("/* {1} 0x{0:X2} ({0: #}) */\t", character.Num, ch == 0 ? ' ' : ch);
+						fileOutput.Add(comment + row + ",");
 					}
 
-					bitmap[character.Num] = charRows.IndexOf(row);
+					rowIndices[character.Num] = charRows.IndexOf(row);
 				}
 			}
 		}
