@@ -375,7 +375,7 @@ namespace FontEditor
 				{
 					var hexNumber = Convert.ToString(rowIndices[i] * bytesPerGlyph, 16);
 					line += "0x" + new string('0', 4 - hexNumber.Length) + hexNumber + ", ";
-					// Eight rowIndices per output line.
+					// Eight offsets per output line.
 					if(i % 8 == 7)
 					{
 						fileOutput.Add("\t" + line);
